@@ -1,8 +1,4 @@
 using System;
-using Android.App;
-using Android.Content;
-using Android.Content.Res;
-using Android.Preferences;
 
 namespace ArkCalc
 {
