@@ -775,7 +775,7 @@ namespace ArkCalc
                     {
                         testwert = 0;
                     }
-                    searchableSpinner = FindViewById<SpinnerSearch>(Resource.Id.searchableSpinner);
+                    searchableSpinner = FindViewById<SpinnerSearch>(Resource.Id.sp_string);
                     searchableSpinner.SetSelected(testwert);
                 }
                 catch (System.Exception)

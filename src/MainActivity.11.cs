@@ -1,33 +1,14 @@
-using Android.App;
 using Android.Content;
-using Android.Content.PM;
-using Android.Content.Res;
-using Android.Gms.Ads;
-using Android.Gms.Ads.Interstitial;
 using Android.Graphics;
 using Android.OS;
-using Android.Runtime;
-using Android.Text;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.AppCompat.Widget;
 using AndroidX.DrawerLayout.Widget;
-using AndroidX.Fragment.App;
-using Bumptech.Glide;
 using Google.Android.Material.Navigation;
-using Java.Lang;
-using Java.Util;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Plugin.InAppBilling;
-using Polly;
-using SearchableSpinner.Droid.Controls;
-using System;
 using System.Globalization;
-using SystemType = System.Type;
-using Timer = System.Timers;
 
 namespace ArkCalc
 {
@@ -256,7 +237,7 @@ namespace ArkCalc
                             else
                             {
                                 SetContentView(Resource.Layout.dinostats);
-                                searchableSpinnerDinoStats = FindViewById<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.dinostatsspinner);
+                                searchableSpinnerDinoStats = FindViewById<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.SearchableSpinnerDinoSelection);
                                 // The spinner stays disabled until SpinnerDinoStat fills it with
                                 // data.
                                 searchableSpinnerDinoStats.Enabled = false;
@@ -645,10 +626,10 @@ namespace ArkCalc
             try
             {
                 var spinnertamingskill = FindViewById<global::Android.Widget.Spinner>(Resource.Id.tamingskillspinner);
-                CheckBox mobilecheckbox = FindViewById<CheckBox>(Resource.Id.mobility);
-                CheckBox console_checkbox = FindViewById<CheckBox>(Resource.Id.console);
-                EditText tamingskillfield = FindViewById<EditText>(Resource.Id.xpexramulti);
-                TextView textView11 = FindViewById<TextView>(Resource.Id.textView11);
+                CheckBox mobilecheckbox = FindViewById<CheckBox>(Resource.Id.checkBoxMobile);
+                CheckBox console_checkbox = FindViewById<CheckBox>(Resource.Id.checkBoxSwitch);
+                EditText tamingskillfield = FindViewById<EditText>(Resource.Id.tamingenter);
+                TextView textView11 = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
                 Spinner spinnertamingskill2 = FindViewById<global::Android.Widget.Spinner>(Resource.Id.tamingskillspinner);
                 // The handler is attached before the adapter and selection are set, so the initial
                 // selection raises ItemSelected; firststartskills suppresses its recalculation.
@@ -758,8 +739,8 @@ namespace ArkCalc
             try
             {
                 var spinner_single_waspreparingmulti = FindViewById<Spinner>(Resource.Id.spinner_single);
-                CheckBox mobile = FindViewById<CheckBox>(Resource.Id.mobility);
-                TextView textView11 = FindViewById<TextView>(Resource.Id.textView11);
+                CheckBox mobile = FindViewById<CheckBox>(Resource.Id.checkBoxMobile);
+                TextView textView11 = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
                 Spinner spinnertamingskill = FindViewById<global::Android.Widget.Spinner>(Resource.Id.tamingskillspinner);
                 spinner_single_waspreparingmulti.ItemSelected += Spinner_Singleplayer_ItemSelected;
                 var singlewaspreparingadapter = new ArrayAdapter(this, global::Android.Resource.Layout.SimpleSpinnerItem, singleplayermultiVaules);
@@ -792,8 +773,8 @@ namespace ArkCalc
             try
             {
                 Spinner spinner = (Spinner)sender;
-                EditText xpmulti = FindViewById<EditText>(Resource.Id.xpexramulti);
-                EditText foodmulti = FindViewById<EditText>(Resource.Id.foodmulti);
+                EditText xpmulti = FindViewById<EditText>(Resource.Id.tamingenter);
+                EditText foodmulti = FindViewById<EditText>(Resource.Id.foodrateenter);
                 // The three values come from parallel arrays at the same position, so one preset
                 // sets XP, food and damage together.
                 double xp = (double)singleplayerextramultiVaules[e.Position];

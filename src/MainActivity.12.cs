@@ -1,4 +1,3 @@
-using Android.App;
 using Xamarin.Essentials;
 using AndroidX.AppCompat.App;
 using Android.Widget;
@@ -7,13 +6,9 @@ using Android.Content;
 using System;
 using System.Collections;
 using System.IO;
-using System.Net;
 using System.Threading.Tasks;
-using System.Timers;
 using Newtonsoft.Json.Linq;
 using Polly;
-using Android.Content.Res;
-using System.Linq;
 
 
 

@@ -1,36 +1,10 @@
-using Android.App;
-using Android.Text;
-using Android.Text.Style;
 using AndroidX.AppCompat.App;
-using AndroidX.AppCompat.Widget;
-using AndroidX.DrawerLayout.Widget;
-using Android.Content;
-using Google.Android.Material.FloatingActionButton;
-using Google.Android.Material.Navigation;
-using Android.Graphics;
-using Google.Android.Material.AppBar;
-using AndroidX.AppCompat.App;
-using Android.OS;
-using Android.Views;
-using Android.Widget;
-using AndroidX.Interpolator.View.Animation;
 using System;
-using Newtonsoft.Json.Linq;
-using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Android.Gms.Tasks;
-using Android.Gms.Ads.Nativead;
 using Xamarin.Google.UserMesssagingPlatform;
-using Google.Android.Material.BottomSheet;
-using Android.Gms.Ads;
-using Android.Runtime;
-using Android.Views.InputMethods;
-using static Android.Media.Audiofx.DynamicsProcessing;
-using Java.Time;
-using Android.Gms.Ads.AppOpen;
 using Google.Android.Play.AgeSignals;
 
-using Plugin.MtAdmob;
 
 namespace ArkCalc
 {

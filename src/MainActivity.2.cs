@@ -1,34 +1,15 @@
-using Android;
-using Android.App;
 using Android.Content;
-using Android.Content.PM;
 using Android.Graphics;
-using Android.OS;
-using Android.Runtime;
 using Android.Text;
 using Android.Text.Style;
-using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
-using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.Fragment.App;
-using AndroidX.Core.View;
-using AndroidX.DrawerLayout.Widget;
-using Google.Android.Material.Navigation;
-using Google.Android.UserMessagingPlatform;
 using ProgressBars;
 using System;
-using System.Threading;
-using Plugin.InAppBilling;
-using System.Timers;
 using Timer = System.Timers.Timer;
-using System.Net.Http;
-using Java.Lang;
-using Newtonsoft.Json;
 using View = Android.Views.View;
-using Google.Android.Play.Age.Signals;
 
 namespace ArkCalc
 {
@@ -55,9 +36,9 @@ namespace ArkCalc
             TextView text_view_StarvedIn = FindViewById<TextView>(Resource.Id.textViewStarvedIn);
             TextView text_view_CurrentFood = FindViewById<TextView>(Resource.Id.textViewCurrentFood);
             TextView text_view_MaxFood = FindViewById<TextView>(Resource.Id.textViewMaxFood);
-            CheckBox checkNarcotic = FindViewById<CheckBox>(Resource.Id.checkNarcotic);//checkbox narcotic
-            CheckBox checkBioToxin = FindViewById<CheckBox>(Resource.Id.checkBioToxin);//checkbox bio toxin
-            CheckBox checkAscerbic = FindViewById<CheckBox>(Resource.Id.checkAscerbic);//checkbox ascerbic
+            CheckBox checkNarcotic = FindViewById<CheckBox>(Resource.Id.checkBoxNarcotic);//checkbox narcotic
+            CheckBox checkBioToxin = FindViewById<CheckBox>(Resource.Id.checkBoxBioToxin);//checkbox bio toxin
+            CheckBox checkAscerbic = FindViewById<CheckBox>(Resource.Id.checkBoxAscerbic);//checkbox ascerbic
             TextView text_view_FavoriteKibble = FindViewById<TextView>(Resource.Id.textViewFavoriteKibble);
             TextView text_view_producesKibble = FindViewById<TextView>(Resource.Id.textViewproducesKibble);
             TextView textViewAddRemoveFood = FindViewById<TextView>(Resource.Id.textViewAddRemoveFood);
@@ -81,10 +62,10 @@ namespace ArkCalc
             TextView text_view_Gathering = FindViewById<TextView>(Resource.Id.textViewGathering);
             TextView textViewAlarm = FindViewById<TextView>(Resource.Id.Alarm);
             TextView textViewAlarmMin = FindViewById<TextView>(Resource.Id.AlarmMin);
-            Button buttonAlarmSet = FindViewById<Button>(Resource.Id.AlarmSet);
+            Button buttonAlarmSet = FindViewById<Button>(Resource.Id.btnAlarmStarve);
             TextView textViewAlarmNarcotic = FindViewById<TextView>(Resource.Id.AlarmNarcotic);
             TextView textViewAlarmMinNarcotic = FindViewById<TextView>(Resource.Id.AlarmMinNarcotic);
-            Button buttonAlarmSetNarcotic = FindViewById<Button>(Resource.Id.AlarmSetNarcotic);
+            Button buttonAlarmSetNarcotic = FindViewById<Button>(Resource.Id.btnAlarmNarco);
             Button buttonTimerStart = FindViewById<Button>(Resource.Id.btnTimerStart);//startbutton wachkoma
             Button buttonTimerStop = FindViewById<Button>(Resource.Id.btnTimerStop);//stopbutton
             Button buttonStarveTimerStart = FindViewById<Button>(Resource.Id.btnStarveTimerStart);//starvestart
@@ -92,7 +73,7 @@ namespace ArkCalc
             Button buttontrdpartbreeding = FindViewById<Button>(Resource.Id.buttonsovienbreeding);
             CheckBox checkBoxSinglePlayer = FindViewById<CheckBox>(Resource.Id.checkBoxSinglePlayer);//switch
             CheckBox checkBoxMobile = FindViewById<CheckBox>(Resource.Id.checkBoxMobile);
-            CheckBox checkBoxSwitchConsole = FindViewById<CheckBox>(Resource.Id.checkBoxSwitchtoConsole);
+            CheckBox checkBoxSwitchConsole = FindViewById<CheckBox>(Resource.Id.checkBoxSwitch);
             TextView textViewTamingBoost = FindViewById<TextView>(Resource.Id.textViewTamingBoost);
             CheckBox checkBoxtorporx = FindViewById<CheckBox>(Resource.Id.checkBoxtorporx);
             CheckBox checkBoxdinonametranslate = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);
@@ -418,8 +399,8 @@ namespace ArkCalc
         public void btnStarveTimerStartClick(View v)
         {
             var edit_text_time_current_food = FindViewById<EditText>(Resource.Id.editTextCurrentFood);//current food
-            var edit_text_time_total_food = FindViewById<EditText>(Resource.Id.editTextTotalFood);//total food
-            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.cool_bar2);//cool Bar
+            var edit_text_time_total_food = FindViewById<EditText>(Resource.Id.editTextMaxFood);//total food
+            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.progressBarStarve);//cool Bar
             var text_view_time_target_food = FindViewById<EditText>(Resource.Id.editTextFoodTarget);//food Target
 
             if ((edit_text_time_current_food.Text != "") && (edit_text_time_total_food.Text != "") && (Timerstarted2 == false))
@@ -475,10 +456,10 @@ namespace ArkCalc
         public void btnStarveTimerStopClick(View v)
         {
             var edit_text_time_current_food = FindViewById<EditText>(Resource.Id.editTextCurrentFood);//current food
-            var edit_text_time_total_food = FindViewById<EditText>(Resource.Id.editTextTotalFood);//total food
+            var edit_text_time_total_food = FindViewById<EditText>(Resource.Id.editTextMaxFood);//total food
             var text_view_time_target_food = FindViewById<TextView>(Resource.Id.textViewTargetFood);//food Target
             var text_view_time_starved_in = FindViewById<TextView>(Resource.Id.textViewStarvedIn);
-            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.cool_bar2);//cool Bar
+            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.progressBarStarve);//cool Bar
 
             // Stopping only halts the timer and clears the alarm flag. The entered food values and
             // the bar are left as they are, so a restart reads the fields again.
@@ -497,7 +478,7 @@ namespace ArkCalc
         [Java.Interop.Export("btnTimerStartClick")]
         public void btnTimerStartClick(View v)
         {
-            var edit_text_time_torpor = FindViewById<EditText>(Resource.Id.editTextMaxTorpor);//maxtorpor
+            var edit_text_time_torpor = FindViewById<EditText>(Resource.Id.editTextCurrentTorpor);//maxtorpor
 
             // A start is refused while a timer is running, while the torpor field is empty, or
             // while TimerNotAllow is set. newtoporges takes the total torpor typed in.
@@ -534,11 +515,11 @@ namespace ArkCalc
         [Java.Interop.Export("btnTimerStopClick")]
         public void btnTimerStopClick(View v)
         {
-            var text_view_time_tdmn = FindViewById<TextView>(Resource.Id.textViewTimeTDMN);//TimeTillDeathMinutesNarcotic
-            var text_view_time_tor = FindViewById<TextView>(Resource.Id.textViewMaxTorpor);//TimeTillDeathMinutesNarcotic2
-            var edit_text_time_torpor = FindViewById<EditText>(Resource.Id.editTextMaxTorpor);//maxtorpor
-            var edit_text_up_to_percent = FindViewById<EditText>(Resource.Id.editTextUpToPercent);//upto
-            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.cool_bar);//cool Bar
+            var text_view_time_tdmn = FindViewById<TextView>(Resource.Id.textViewBufferTimer);//TimeTillDeathMinutesNarcotic
+            var text_view_time_tor = FindViewById<TextView>(Resource.Id.textViewNarcoGiveMax);//TimeTillDeathMinutesNarcotic2
+            var edit_text_time_torpor = FindViewById<EditText>(Resource.Id.editTextCurrentTorpor);//maxtorpor
+            var edit_text_up_to_percent = FindViewById<EditText>(Resource.Id.editTextGiveNacro);//upto
+            var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.progressBarNarco);//cool Bar
 
             // The stop only takes effect when the torpor field is non-empty as well as the timer
             // running. Clearing the field while the timer runs makes this button do nothing.
@@ -605,9 +586,9 @@ namespace ArkCalc
         public void btnGiveNacroClick(View v)
         {
             var edit_text_give_nacro = FindViewById<EditText>(Resource.Id.editTextGiveNacro);//gegeben
-            CheckBox cNarcotics = FindViewById<CheckBox>(Resource.Id.checkNarcotic);//checkbox Narco
-            CheckBox cBio = FindViewById<CheckBox>(Resource.Id.checkBioToxin);//checkbox bio
-            CheckBox cAscerbic = FindViewById<CheckBox>(Resource.Id.checkAscerbic);//checkbox ascerbic
+            CheckBox cNarcotics = FindViewById<CheckBox>(Resource.Id.checkBoxNarcotic);//checkbox Narco
+            CheckBox cBio = FindViewById<CheckBox>(Resource.Id.checkBoxBioToxin);//checkbox bio
+            CheckBox cAscerbic = FindViewById<CheckBox>(Resource.Id.checkBoxAscerbic);//checkbox ascerbic
 
             // Amounts are counted only while the narcotics timer runs. Entering a non-integer
             // makes Convert.ToInt32 throw, and the catch below drops that input without changing
@@ -744,7 +725,7 @@ namespace ArkCalc
         [Java.Interop.Export("btnBreeding")]
         public void btnBreeding(View v)
         {
-            TextView textViewBreeding = FindViewById<TextView>(Resource.Id.textViewBreeding);
+            TextView textViewBreeding = FindViewById<TextView>(Resource.Id.textViewtimesofbreeding);
             if (hideBreeding == true) { hideBreeding = false; Berechnungen(); } else { hideBreeding = true; Berechnungen(); }
         }//function btnBreeding
         [Java.Interop.Export("btnTamingSettings")]

@@ -183,7 +183,7 @@ namespace ArkCalc
         [Java.Interop.Export("btnAlarmNarco")]
         public void btnAlarmNarco(View v)
         {
-            EditText AlarmNarcoEditText = FindViewById<EditText>(Resource.Id.editTextNarco);
+            EditText AlarmNarcoEditText = FindViewById<EditText>(Resource.Id.editTextAlarmNarco);
             Button AlarmNarcoBtn = FindViewById<Button>(Resource.Id.btnAlarmNarco);
             // The keyboard is hidden first so the button's colour change and the countdown stay
             // visible.
@@ -234,7 +234,7 @@ namespace ArkCalc
         [Java.Interop.Export("btnAlarmStarve")]
         public void btnAlarmStarve(View v)
         {
-            EditText AlarmStarveEditText = FindViewById<EditText>(Resource.Id.editTextStarve);
+            EditText AlarmStarveEditText = FindViewById<EditText>(Resource.Id.editTextAlarmStarve);
             Button AlarmStarveBtn = FindViewById<Button>(Resource.Id.btnAlarmStarve);
             InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
             imm.HideSoftInputFromWindow(AlarmStarveBtn.WindowToken, 0);

@@ -362,7 +362,7 @@ namespace ArkCalc
                 {
                     try
                     {
-                        TextView starveresult = FindViewById<TextView>(Resource.Id.starveresult);
+                        TextView starveresult = FindViewById<TextView>(Resource.Id.textViewTargetFoodValue);
                         newMaxFood = Convert.ToDouble(editTextMaxFood.Text);
                         newCurrentFood = Convert.ToDouble(editTextCurrentFood.Text);
                         // The target is max food minus newTotalFood, rounded to 2 places for
@@ -384,7 +384,7 @@ namespace ArkCalc
                 {
                     try
                     {
-                        TextView starveresult = FindViewById<TextView>(Resource.Id.starveresult);
+                        TextView starveresult = FindViewById<TextView>(Resource.Id.textViewTargetFoodValue);
                         newMaxFood = Convert.ToDouble(editTextMaxFood.Text);
                         newCurrentFood = Convert.ToDouble(editTextCurrentFood.Text);
                         newFoodTarget = newMaxFood - newTotalFood;
@@ -449,8 +449,8 @@ namespace ArkCalc
                 Berechnungen();
             };
 
-            CheckBox checkBoxSingleplayer = FindViewById<CheckBox>(Resource.Id.checkBoxSingleplayer);
-            Spinner spinnersingleplayer = FindViewById<Spinner>(Resource.Id.spinnersingleplayer);
+            CheckBox checkBoxSingleplayer = FindViewById<CheckBox>(Resource.Id.checkBoxSinglePlayer);
+            Spinner spinnersingleplayer = FindViewById<Spinner>(Resource.Id.spinner_single);
             // This is the same view as tamingenter. Setting its Text fires the taming handler
             // above, which recalculates on its own.
             EditText editTexttamingmulti = FindViewById<EditText>(Resource.Id.tamingenter);
@@ -459,7 +459,7 @@ namespace ArkCalc
             CheckBox checkBoxSwitch = FindViewById<CheckBox>(Resource.Id.checkBoxSwitch);
 
             TextView textViewTamingSkill = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
-            Spinner spinnerTamingSkill = FindViewById<Spinner>(Resource.Id.spinnerTamingSkill);
+            Spinner spinnerTamingSkill = FindViewById<Spinner>(Resource.Id.tamingskillspinner);
 
             // The three preset boxes exclude each other. Checking one unchecks the others, and
             // that fires their unchecked branches. Those branches rewrite the rate fields and

@@ -1,4 +1,3 @@
-using Android.App;
 using Android.Content;
 using Android.Media;
 using Android.Views;
@@ -687,7 +686,7 @@ namespace ArkCalc
             var textViewStarvedInValue = FindViewById<TextView>(Resource.Id.textViewStarvedInValue);
             var progressBarStarve = FindViewById<NumberProgressBar>(Resource.Id.progressBarStarve);
 
-            var btnStarveAlarm = FindViewById<Button>(Resource.Id.btnStarveAlarm);
+            var btnStarveAlarm = FindViewById<Button>(Resource.Id.btnAlarmStarve);
             var editTextAlarmStarve = FindViewById<EditText>(Resource.Id.editTextAlarmStarve);
 
             // This is set inside the UI-thread lambda. It starts at 0, so a failed read gives a
@@ -867,8 +866,8 @@ namespace ArkCalc
                 var Layout = FindViewById<RelativeLayout>(Resource.Id.relativeLayoutLevelUpBar);
                 var Toolbar = FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar);
 
-                drawerLayout = (DrawerLayout)FindViewById(Resource.Id.drawerLayout);
-                navigationView = (NavigationView)drawerLayout.FindViewById(Resource.Id.navView);
+                drawerLayout = (DrawerLayout)FindViewById(Resource.Id.drawerlayout);
+                navigationView = (NavigationView)drawerLayout.FindViewById(Resource.Id.nav_view);
 
                 // The main UI is hidden before the dialog, so only the dialog is left to act on.
                 Layout.Visibility = ViewStates.Gone;

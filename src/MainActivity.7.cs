@@ -1,52 +1,24 @@
 using System;
-using System.Net.Http;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
-using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Android.OS;
 using Android.Webkit;
-using AndroidX.DrawerLayout.Widget;
 using Android.Graphics;
 using Newtonsoft.Json.Linq;
-using Android.Media;
-using Android.Util;
-using Android.Gms.Ads;
-using Xamarin.Essentials;
-using Android.Speech.Tts;
 using AndroidX.AppCompat.App;
-using Java.Util;
-using System.Collections.Generic;
 using System.Globalization;
 
-using Android.Content.Res;
 
-using Android.Views.Animations;
-using Android.Graphics.Drawables;
-using Android.Content.Res;
 
-using System.Timers;
 
-using Android.Views.InputMethods;
 
-using System.ComponentModel;
 
-using NumberProgressBarLibrary =  NumberProgressBar.NumberProgressBar;
-using Android.Content.Res;
 
-using System.Text.RegularExpressions;
 using Java.Interop;
-using Android.Database;
-
-using Android.Provider;
 
 
-using Regex = System.Text.RegularExpressions.Regex;
 
 
-using Xamarin.Essentials;
+
 
 
 
@@ -128,8 +100,8 @@ namespace ArkCalc
 			TextView textViewtotaltimebreeding = (TextView)FindViewById(Resource.Id.textViewtotaltimebreeding);
 			TextView textViewincubationtimemintemp = (TextView)FindViewById(Resource.Id.textViewincubationtimemintemp);
 			TextView textViewincubationtimemaxtemp = (TextView)FindViewById(Resource.Id.textViewincubationtimemaxtemp);
-			TextView editHatchmulti = (TextView)FindViewById(Resource.Id.editHatchmulti);
-			TextView editMaturmulti = (TextView)FindViewById(Resource.Id.editMaturmulti);
+			TextView editHatchmulti = (TextView)FindViewById(Resource.Id.editTexthatchmulti);
+			TextView editMaturmulti = (TextView)FindViewById(Resource.Id.editTextmaturemulti);
 			TextView textViewtimebaby = (TextView)FindViewById(Resource.Id.textViewtimebaby);
 			TextView textViewtimejuvenile = (TextView)FindViewById(Resource.Id.textViewtimejuvenile);
 			TextView textViewtimeadolecense = (TextView)FindViewById(Resource.Id.textViewtimeadolecense);
@@ -320,9 +292,9 @@ namespace ArkCalc
 
 				}
 
-				// The maturation view shows the breeding total, which includes incubation time,
-				// and not totaltimematuration.
-				textViewtotaltimematuration.Text = lang.total_breeding + totaltimebreeding;
+				// The maturation view shows the maturation total: the three stages, without the
+				// incubation time.
+				textViewtotaltimematuration.Text = lang.total_maturation + totaltimematuration;
 
 
 			}
@@ -343,7 +315,7 @@ namespace ArkCalc
 				localWebView2 = null;
 				localWebView2 = new WebView(this);
 
-				localWebView2 = FindViewById<WebView>(Resource.Id.webView2);
+				localWebView2 = FindViewById<WebView>(Resource.Id.pathnotesView2);
 				localWebView2.ClearCache(true);
 				localWebView2.Settings.JavaScriptEnabled = true;
 				localWebView2.Settings.DomStorageEnabled = true;
@@ -383,7 +355,7 @@ namespace ArkCalc
 				localWebView2 = null;
 				localWebView2 = new WebView(this);
 
-				localWebView2 = FindViewById<WebView>(Resource.Id.webView2);
+				localWebView2 = FindViewById<WebView>(Resource.Id.pathnotesView2);
 				localWebView2.ClearCache(true);
 				localWebView2.Settings.JavaScriptEnabled = true;
 				localWebView2.Settings.DomStorageEnabled = true;
@@ -416,7 +388,7 @@ namespace ArkCalc
 				localWebView2 = null;
 				localWebView2 = new WebView(this);
 
-				localWebView2 = FindViewById<WebView>(Resource.Id.webView2);
+				localWebView2 = FindViewById<WebView>(Resource.Id.pathnotesView2);
 				localWebView2.ClearCache(true);
 				localWebView2.Settings.JavaScriptEnabled = true;
 				localWebView2.Settings.DomStorageEnabled = true;
@@ -448,7 +420,7 @@ namespace ArkCalc
 				localWebView2 = null;
 				localWebView2 = new WebView(this);
 
-				localWebView2 = FindViewById<WebView>(Resource.Id.webView2);
+				localWebView2 = FindViewById<WebView>(Resource.Id.pathnotesView2);
 				localWebView2.ClearCache(true);
 				localWebView2.Settings.JavaScriptEnabled = true;
 				localWebView2.Settings.DomStorageEnabled = true;
@@ -481,7 +453,7 @@ namespace ArkCalc
 				localWebView2 = null;
 				localWebView2 = new WebView(this);
 
-				localWebView2 = FindViewById<WebView>(Resource.Id.webView2);
+				localWebView2 = FindViewById<WebView>(Resource.Id.pathnotesView2);
 				localWebView2.ClearCache(true);
 				localWebView2.Settings.JavaScriptEnabled = true;
 				localWebView2.Settings.DomStorageEnabled = true;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Android.App;
-using Android.OS;
 using AndroidX.AppCompat.App;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -9,24 +7,12 @@ using Android.Widget;
 using Android.Content;
 using Android.Webkit;
 using Android.Graphics;
-using Google.Android.UserMessagingPlatform;
-using Newtonsoft.Json;
-using Plugin.MtAdmob;
-using Xamarin.Essentials;
-using Org.Json;
 using Newtonsoft.Json.Linq;
-using Android.Content.PM;
-using AndroidX.Core.Content;
-using AndroidX.Core.App;
-using Android;
 using SearchableSpinner.Droid.Controls;
-using AndroidX.Core.View;
 namespace ArkCalc
 {
     public partial class MainActivity : AppCompatActivity
     {
-        public SpinnerSearch searchableSpinnerDinoStats { set; get; }
-
         /// <summary>
         /// Handles a pick in the maps spinner. jsonmapCheck reads two flags for the picked name
         /// from the bundled "maps" data. When mapsnew stays false, the built-in switch below
@@ -611,7 +597,7 @@ namespace ArkCalc
 
         /// <summary>
         /// Runs when a creature is picked. It updates the label, reruns Stats and then
-        /// Trainee_Berechnungen, and hides the keyboard.
+        /// Trainee_Berechnungen, loads the creature's icon, and hides the keyboard.
         /// </summary>
         void spinnerDinoStat_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
@@ -624,6 +610,7 @@ namespace ArkCalc
                 ValueNotChange = true;
                 Stats();
                 Trainee_Berechnungen();
+                Custom_Pic_Auswahl_DinoStats();
             }
             catch (System.Exception)
             {

@@ -1,19 +1,12 @@
-using Android.App;
 using Android.Widget;
-using Android.OS;
 using Android.Content;
 using Android.Views;
 using Android.Views.InputMethods;
 using System;
-using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using AndroidX.AppCompat.App;
-using Android.Runtime;
-using Android.Content.PM;
-using Plugin.MtAdmob;
 using Android.Webkit;
 using Android.Graphics;
-using Android.Util;
 
 namespace ArkCalc
 {

@@ -212,7 +212,7 @@ namespace ArkCalc
             }
             catch (Exception)
             {
-                tamingMulti = 4d;
+                tamingMulti = 1d * SingleplayerMulti * EvoTamingMulti;
                 textTamingMulti.Text = "1";
             }
 

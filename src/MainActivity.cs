@@ -2,52 +2,17 @@ using System;
 using System.Timers;
 using Android.App;
 using Android.Content.PM;
-using AndroidX.AppCompat.App;
 using Android.Widget;
 using Android.OS;
 using Android.Views;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
-using Android.Media;
-using Android.Graphics;
-using Android.Webkit;
-using Android;
 using Android.Content;
-using static System.Collections.Specialized.BitVector32;
-using Android.Content.Res;
 using Xamarin.Essentials;
 using Xamarin.Google.UserMesssagingPlatform;
-using System.Security.Cryptography;
-using AndroidX.AppCompat.App;
-using Android.App;
-using Android.Content;
-using Android.Content.PM;
-using Android.Content.Res;
-using Android.Gms.Extensions;
-using Android.Graphics;
-using Android.OS;
-using Android.Provider;
-using Android.Runtime;
-using Android.Service.VoiceInteraction;
-using Android.Text;
-using Android.Text.Style;
-using Android.Views;
-using Android.Webkit;
-using Android.Widget;
 using AndroidX.DrawerLayout.Widget;
-using Google.Android.Gms.Ads.Nativead;
 using Google.Android.Material.Navigation;
-using Java.IO;
-using Newtonsoft.Json;
-using Org.Json;
-using SearchableSpinner.Droid.Controls;
-using SearchableSpinner.Droid.Interfaces;
-using System;
 using System.Net.Http;
-using System.Runtime;
-using System.Security.Cryptography;
-using System.Timers;
-using Xamarin.Google.UserMesssagingPlatform;
 
 namespace ArkCalc
 {
@@ -397,15 +362,15 @@ namespace ArkCalc
                 // format and must stay as they are.
                 var prefs = Android.App.Application.Context.GetSharedPreferences("acalcsettings", FileCreationMode.Private);
                 var prefEditor = prefs.Edit();
-                var txtLvl = FindViewById<TextView>(Resource.Id.txtLvl);
-                var txtMulti1 = FindViewById<TextView>(Resource.Id.txtMulti1);
-                var txtMulti2 = FindViewById<TextView>(Resource.Id.txtMulti2);
-                var txtWDmg = FindViewById<TextView>(Resource.Id.txtWDmg);
-                var txtMDmg = FindViewById<TextView>(Resource.Id.txtMDmg);
-                var txtHatch = FindViewById<TextView>(Resource.Id.txtHatch);
-                var txtMatue = FindViewById<TextView>(Resource.Id.txtMatue);
-                CheckBox TranslateDinoname = FindViewById<CheckBox>(Resource.Id.chkTranslateName);
-                var singleplayerspinner = FindViewById<Spinner>(Resource.Id.SingleplayerXPspinner);
+                var txtLvl = FindViewById<TextView>(Resource.Id.lvlenter);
+                var txtMulti1 = FindViewById<TextView>(Resource.Id.tamingenter);
+                var txtMulti2 = FindViewById<TextView>(Resource.Id.foodrateenter);
+                var txtWDmg = FindViewById<TextView>(Resource.Id.dmgenter);
+                var txtMDmg = FindViewById<TextView>(Resource.Id.meleedmgenter);
+                var txtHatch = FindViewById<TextView>(Resource.Id.editTexthatchmulti);
+                var txtMatue = FindViewById<TextView>(Resource.Id.editTextmaturemulti);
+                CheckBox TranslateDinoname = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);
+                var singleplayerspinner = FindViewById<Spinner>(Resource.Id.spinner_single);
                 prefEditor.PutString("lvl", txtLvl.Text);
                 prefEditor.PutString("multi1", txtMulti1.Text);
                 prefEditor.PutString("multi2", txtMulti2.Text);
@@ -449,15 +414,15 @@ namespace ArkCalc
         {
 
 
-            var txtLvl = FindViewById<TextView>(Resource.Id.txtLvl);
-            var txtMulti1 = FindViewById<TextView>(Resource.Id.txtMulti1);
-            var txtMulti2 = FindViewById<TextView>(Resource.Id.txtMulti2);
-            var txtWDmg = FindViewById<TextView>(Resource.Id.txtWDmg);
-            var txtMDmg = FindViewById<TextView>(Resource.Id.txtMDmg);
-            var txtHatch = FindViewById<TextView>(Resource.Id.txtHatch);
-            var txtMatue = FindViewById<TextView>(Resource.Id.txtMatue);
-            CheckBox TranslateDinoname = FindViewById<CheckBox>(Resource.Id.chkTranslateName);
-            var singleplayerspinner = FindViewById<Spinner>(Resource.Id.SingleplayerXPspinner);
+            var txtLvl = FindViewById<TextView>(Resource.Id.lvlenter);
+            var txtMulti1 = FindViewById<TextView>(Resource.Id.tamingenter);
+            var txtMulti2 = FindViewById<TextView>(Resource.Id.foodrateenter);
+            var txtWDmg = FindViewById<TextView>(Resource.Id.dmgenter);
+            var txtMDmg = FindViewById<TextView>(Resource.Id.meleedmgenter);
+            var txtHatch = FindViewById<TextView>(Resource.Id.editTexthatchmulti);
+            var txtMatue = FindViewById<TextView>(Resource.Id.editTextmaturemulti);
+            CheckBox TranslateDinoname = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);
+            var singleplayerspinner = FindViewById<Spinner>(Resource.Id.spinner_single);
             try
             {
                 //Load our preferences when the app is being run
@@ -670,8 +635,8 @@ namespace ArkCalc
             Android.Widget.TextView textView6 = FindViewById<Android.Widget.TextView>(Resource.Id.txtAdulT);
             Android.Widget.TextView textView5 = FindViewById<Android.Widget.TextView>(Resource.Id.txtE_Hatch);
             Android.Widget.TextView textView8 = FindViewById<Android.Widget.TextView>(Resource.Id.txtBabyT);
-            Android.Widget.TextView textView9 = FindViewById<Android.Widget.TextView>(Resource.Id.txtStarveT);
-            Android.Widget.TextView textView7 = FindViewById<Android.Widget.TextView>(Resource.Id.txtXP);
+            Android.Widget.TextView textView9 = FindViewById<Android.Widget.TextView>(Resource.Id.textViewStarvedInValue);
+            Android.Widget.TextView textView7 = FindViewById<Android.Widget.TextView>(Resource.Id.xptextview);
             CheckBox CustomCheckbox = FindViewById<CheckBox>(Resource.Id.CustomCheckBox);
 
             // All result fields are cleared first. Any calculation that fails later then leaves

@@ -1,0 +1,99 @@
+// Stand-in for Android's android.webkit (Xamarin Android.Webkit), for running on net10.0: a WebView renders
+// nothing here; it keeps the URL it was asked to load and its settings.
+using Android.Content;
+using Android.Views;
+
+namespace Android.Webkit
+{
+    public enum CacheModes
+    {
+        Default = -1,
+        CacheElseNetwork = 1,
+        NoCache = 2
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        // asked when a link in the page is followed; false lets the WebView load it
+        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
+    }
+
+    public class WebSettings : Java.Lang.Object
+    {
+        public bool JavaScriptEnabled { get; set; }
+        public bool DomStorageEnabled { get; set; }
+        public bool BuiltInZoomControls { get; set; }
+        public bool LoadWithOverviewMode { get; set; }
+        public bool UseWideViewPort { get; set; }
+        public CacheModes CacheMode { get; set; } = CacheModes.Default;
+        public ZoomDensity DefaultZoom { get; set; } = ZoomDensity.Medium;
+        internal bool SupportZoom = true;
+
+        public void SetSupportZoom(bool support)
+        {
+            SupportZoom = support;
+        }
+
+        public sealed class ZoomDensity : Java.Lang.Object
+        {
+            readonly string name;
+
+            ZoomDensity(string name)
+            {
+                this.name = name;
+            }
+
+            public static ZoomDensity Far { get; } = new ZoomDensity("FAR");
+            public static ZoomDensity Medium { get; } = new ZoomDensity("MEDIUM");
+            public static ZoomDensity Close { get; } = new ZoomDensity("CLOSE");
+
+            public override string ToString() => name;
+        }
+    }
+
+    public class WebView : ViewGroup
+    {
+        internal string Url;
+        internal WebViewClient Client;
+        internal int InitialScale;
+        internal bool CacheCleared;
+
+        public WebView(Context context) : base(context)
+        {
+        }
+
+        public virtual WebSettings Settings { get; } = new WebSettings();
+
+        public virtual void ClearCache(bool includeDiskFiles)
+        {
+            CacheCleared = true;
+        }
+
+        public virtual void SetWebViewClient(WebViewClient client)
+        {
+            Client = client;
+        }
+
+        public virtual void LoadUrl(string url)
+        {
+            Url = url;
+        }
+
+        public virtual void SetInitialScale(int scaleInPercent)
+        {
+            InitialScale = scaleInPercent;
+        }
+    }
+
+    public class CookieManager : Java.Lang.Object
+    {
+        internal bool AcceptCookie = true;
+
+        public static CookieManager Instance { get; } = new CookieManager();
+
+        public void SetAcceptCookie(bool accept)
+        {
+            AcceptCookie = accept;
+        }
+    }
+}

@@ -1,0 +1,325 @@
+// Stand-in for Android's android.widget views and adapters (Xamarin Android.Widget), for running on net10.0.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Text;
+using Android.Views;
+using AndroidStub;
+
+namespace Android.Widget
+{
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1
+    }
+
+    public class Toast : Java.Lang.Object
+    {
+        readonly string text;
+
+        Toast(string text)
+        {
+            this.text = text;
+        }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
+
+        public virtual void Show()
+        {
+            Device.Record("toast: " + text);
+        }
+    }
+
+    public class TextView : View
+    {
+        string text = "";
+        internal string Hint;
+        internal Color TextColor;
+
+        public TextView(Context context) : base(context)
+        {
+        }
+
+        // as on a device: never null, and every set raises TextChanged, also when the text stays the same
+        public string Text
+        {
+            get => text;
+            set
+            {
+                text = value ?? "";
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
+            }
+        }
+
+        public event EventHandler<TextChangedEventArgs> TextChanged;
+
+        public void SetTextColor(Color color)
+        {
+            TextColor = color;
+        }
+    }
+
+    public class EditText : TextView
+    {
+        public EditText(Context context) : base(context)
+        {
+        }
+    }
+
+    public class Button : TextView
+    {
+        public Button(Context context) : base(context)
+        {
+        }
+    }
+
+    public abstract class CompoundButton : Button
+    {
+        bool isChecked;
+
+        protected CompoundButton(Context context) : base(context)
+        {
+        }
+
+        // CheckedChange only when the value changes
+        public virtual bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked == value)
+                    return;
+                isChecked = value;
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+            }
+        }
+
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        internal override void PerformClick()
+        {
+            Checked = !Checked;
+            base.PerformClick();
+        }
+
+        public class CheckedChangeEventArgs : EventArgs
+        {
+            public bool IsChecked { get; }
+
+            public CheckedChangeEventArgs(bool isChecked)
+            {
+                IsChecked = isChecked;
+            }
+        }
+    }
+
+    public class CheckBox : CompoundButton
+    {
+        public CheckBox(Context context) : base(context)
+        {
+        }
+    }
+
+    public class ImageView : View
+    {
+        // what the view shows: "drawable/NAME", or the URL an image loader put in
+        internal string Source;
+        internal Color ColorFilter;
+
+        public ImageView(Context context) : base(context)
+        {
+        }
+
+        public virtual void SetImageResource(int resId)
+        {
+            Source = ResourceTable.Name("Drawable", resId);
+        }
+
+        public void SetColorFilter(Color color)
+        {
+            ColorFilter = color;
+        }
+    }
+
+    public class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context)
+        {
+        }
+    }
+
+    public abstract class AbsSeekBar : ProgressBar
+    {
+        protected AbsSeekBar(Context context) : base(context)
+        {
+        }
+    }
+
+    public class RatingBar : AbsSeekBar
+    {
+        public RatingBar(Context context) : base(context)
+        {
+        }
+
+        public virtual float Rating { get; set; }
+    }
+
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context)
+        {
+        }
+    }
+
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context)
+        {
+        }
+    }
+
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context)
+        {
+        }
+    }
+
+    public class TableLayout : LinearLayout
+    {
+        public TableLayout(Context context) : base(context)
+        {
+        }
+    }
+
+    public class TableRow : LinearLayout
+    {
+        public TableRow(Context context) : base(context)
+        {
+        }
+    }
+
+    public interface ISpinnerAdapter
+    {
+        int Count { get; }
+        Java.Lang.Object GetItem(int position);
+    }
+
+    public abstract class BaseAdapter : Java.Lang.Object, ISpinnerAdapter
+    {
+        public abstract int Count { get; }
+        public abstract Java.Lang.Object GetItem(int position);
+    }
+
+    public class ArrayAdapter : BaseAdapter
+    {
+        readonly IList items;
+        internal int ItemLayout, DropDownLayout;
+
+        public ArrayAdapter(Context context, int textViewResourceId, IList objects)
+        {
+            ItemLayout = textViewResourceId;
+            items = objects;
+        }
+
+        public override int Count => items.Count;
+
+        public override Java.Lang.Object GetItem(int position) => new Java.Lang.Boxed(items[position]);
+
+        public virtual void SetDropDownViewResource(int resource)
+        {
+            DropDownLayout = resource;
+        }
+    }
+
+    public class ArrayAdapter<T> : ArrayAdapter
+    {
+        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
+            : base(context, textViewResourceId, objects as IList ?? new List<T>(objects))
+        {
+        }
+    }
+
+    public abstract class AdapterView : ViewGroup
+    {
+        internal int Selection = -1;
+        bool notifyPosted;
+
+        protected AdapterView(Context context) : base(context)
+        {
+        }
+
+        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+
+        public virtual int SelectedItemPosition => Selection;
+
+        internal abstract ISpinnerAdapter Entries { get; }
+
+        public Java.Lang.Object GetItemAtPosition(int position) => Entries.GetItem(position);
+
+        // as the next layout pass does on a device: one ItemSelected after the current UI work
+        internal void NotifySelectionLater()
+        {
+            if (notifyPosted)
+                return;
+            notifyPosted = true;
+            Looper.MainLooper.Post(() =>
+            {
+                notifyPosted = false;
+                if (Selection >= 0)
+                    ItemSelected?.Invoke(this, new ItemSelectedEventArgs(Selection));
+            });
+        }
+
+        public class ItemSelectedEventArgs : EventArgs
+        {
+            public int Position { get; }
+
+            public ItemSelectedEventArgs(int position)
+            {
+                Position = position;
+            }
+        }
+    }
+
+    public abstract class AbsSpinner : AdapterView
+    {
+        ISpinnerAdapter adapter;
+
+        protected AbsSpinner(Context context) : base(context)
+        {
+        }
+
+        internal override ISpinnerAdapter Entries => adapter;
+
+        public virtual ISpinnerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                adapter = value;
+                Selection = value != null && value.Count > 0 ? 0 : -1;
+                NotifySelectionLater();
+            }
+        }
+
+        public virtual void SetSelection(int position)
+        {
+            if (position == Selection)
+                return;
+            Selection = position;
+            NotifySelectionLater();
+        }
+    }
+
+    public class Spinner : AbsSpinner
+    {
+        public Spinner(Context context) : base(context)
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Threading;
+using AndroidStub;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ArkCalc.Tests
+{
+    /// <summary>The app as the launcher starts it, with its own data folder (HOME).</summary>
+    sealed class App : IDisposable
+    {
+        public readonly string Home;
+        public readonly Host Host;
+
+        public App(string home = null)
+        {
+            Home = home ?? Directory.CreateTempSubdirectory("acalc").FullName;
+            Environment.SetEnvironmentVariable("HOME", Home);
+            Host = Host.Start(typeof(MainActivity).Assembly);
+        }
+
+        public MainActivity Activity => (MainActivity)Host.Activity;
+
+        public string Run(params string[] commands)
+        {
+            string output = "";
+            foreach (var command in commands)
+                output = Host.Run(command);
+            return output;
+        }
+
+        /// <summary>The text of a view of the current page, read on the UI thread.</summary>
+        public string Text(int id) => Host.OnUi(() => Activity.FindViewById<Android.Widget.TextView>(id).Text);
+
+        public T View<T>(int id) where T : Android.Views.View => Host.OnUi(() => Activity.FindViewById<T>(id));
+
+        /// <summary>Waits until the condition holds on the UI thread, or fails after the timeout.</summary>
+        public void Until(Func<bool> condition, int seconds = 20)
+        {
+            var end = DateTime.UtcNow.AddSeconds(seconds);
+            while (!Host.OnUi(condition))
+            {
+                Assert.True(DateTime.UtcNow < end, "timed out");
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose() => Host.Dispose();
+    }
+}

@@ -1,0 +1,24 @@
+using Xunit;
+
+namespace ArkCalc.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsHomePageWithFilledCreaturePicker()
+        {
+            using var app = new App();
+            var screen = app.Run("show");
+            Assert.Contains("screen: activity_main", screen);
+            Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\" items Ankylo | Direwolf | Parasaur", screen);
+            Assert.True(app.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
+        }
+
+        [Fact]
+        public void ResourceIdsKeepTheNumbersTheCodeUses()
+        {
+            Assert.Equal(2131231345, Resource.Id.progressBarNarco);
+            Assert.Equal(2131165398, Resource.Drawable.foodselected);
+        }
+    }
+}
