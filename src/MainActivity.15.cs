@@ -138,7 +138,7 @@ namespace ArkCalc
                 int[] addIds = { Resource.Id.editText1_1, Resource.Id.editText1_2, Resource.Id.editText1_3, Resource.Id.editText1_4, Resource.Id.editText1_5, Resource.Id.editText1_6, Resource.Id.editText1_7, Resource.Id.editText1_8 };
                 int[] costIds = { Resource.Id.costfood, Resource.Id.costfood2, Resource.Id.costfood3, Resource.Id.costfood4, Resource.Id.costfood5, Resource.Id.costfood6, Resource.Id.costfood7, Resource.Id.costfood8 };
                 double[] amounts = new double[8];
-                double supplied = 0d, seconds = 0d, items = 0d, foodTotal = 0d, effectiveness = 100d;
+                double supplied = 0d, eaten = 0d, seconds = 0d, items = 0d, foodTotal = 0d, effectiveness = 100d;
                 for (int i = 0; i < 8; i++)
                 {
                     double cap = aff[i] > 0d ? Math.Ceiling(affinityNeeded / (aff[i] * nonviolenttamemulti)) : 0d;
@@ -158,11 +158,13 @@ namespace ArkCalc
                 for (int i = 0; i < 8; i++)
                 {
                     supplied += amounts[i] * aff[i] * nonviolenttamemulti;
-                    seconds += amounts[i] * (food[i] / nonviolentfoodmulti) / (foodrate * foodRateMulti);
                     items += amounts[i];
-                    foodTotal += amounts[i] * food[i];
-                    for (int n = 0; n < amounts[i]; n++)
+                    // The tame ends when the affinity is reached; what is left is not eaten.
+                    for (int n = 0; n < amounts[i] && eaten < affinityNeeded; n++)
                     {
+                        eaten += aff[i] * nonviolenttamemulti;
+                        seconds += food[i] / nonviolentfoodmulti / (foodrate * foodRateMulti);
+                        foodTotal += food[i];
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (aff[i] * nonviolenttamemulti) / tamingMulti / 100d;
                     }
                     FindViewById<TextView>(costIds[i]).Text = amounts[i].ToString();

@@ -461,14 +461,16 @@ namespace ArkCalc
             var text_view_time_starved_in = FindViewById<TextView>(Resource.Id.textViewStarvedIn);
             var cool_bar = FindViewById<NumberProgressBar>(Resource.Id.progressBarStarve);//cool Bar
 
-            // Stopping only halts the timer and clears the alarm flag. The entered food values and
-            // the bar are left as they are, so a restart reads the fields again.
+            // Stopping only halts the timer and disarms the alarm (its button no longer looks
+            // armed). The entered food values and the bar are left as they are, so a restart reads
+            // the fields again.
             if (Timerstarted2 == true)
             {
                 timer2.Stop();
                 Timerstarted2 = false;
 
                 AlarmStarveStart = false;
+                FindViewById<Button>(Resource.Id.btnAlarmStarve).SetTextColor(Color.White);
             }
         }
 
@@ -577,6 +579,7 @@ namespace ArkCalc
                 MixFlag4 = false;
 
                 AlarmNarcoStart = false;
+                FindViewById<Button>(Resource.Id.btnAlarmNarco).SetTextColor(Color.White);
             }
         }
         /// <summary>

@@ -598,6 +598,8 @@ namespace ArkCalc
                         RunOnUiThread(() => { Toast.MakeText(this, lang.CurrentTorpornull, ToastLength.Long).Show(); });
 
                         editTextCurrentTorpor.Text = newtoporgesvergleich.ToString();
+                        // The level goes back too, or the bar update below empties the bar again.
+                        newtoporges = newtoporgesvergleich;
 
                         textViewNarcoGiveMax.Text = MaxNacros + "0";
 
