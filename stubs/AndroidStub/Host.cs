@@ -205,7 +205,10 @@ namespace AndroidStub
 
         View ShownView(string idName)
         {
-            var id = ResourceTable.Has("Id", idName) ? ResourceTable.Value("Id", idName) : throw new Refusal("no id " + idName);
+            // a view without an id is named by its android:onClick handler
+            if (!ResourceTable.Has("Id", idName))
+                return Views(Activity.ContentView, true).FirstOrDefault(v => v.OnClick == idName) ?? throw new Refusal("no id " + idName);
+            var id = ResourceTable.Value("Id", idName);
             return Views(Activity.ContentView, true).FirstOrDefault(v => v.Id == id) ?? throw new Refusal(idName + " is not on screen");
         }
 
@@ -290,7 +293,7 @@ namespace AndroidStub
                 parts.Add("(focused)");
             if (parts.Count == 0 || view.Id == 0 && (parts[0] == "\"\"" || view is ImageView))
                 return null;
-            return (view.Id == 0 ? "-" : ResourceTable.Name("Id", view.Id)) + " " + view.GetType().Name + (parts.Count > 0 ? " " + string.Join(" ", parts) : "");
+            return (view.Id == 0 ? view.OnClick ?? "-" : ResourceTable.Name("Id", view.Id)) + " " + view.GetType().Name + (parts.Count > 0 ? " " + string.Join(" ", parts) : "");
         }
 
         static string Quote(string s) => s == null ? "none" : "\"" + s.Replace("\n", "\\n") + "\"";
