@@ -121,6 +121,12 @@ namespace ArkCalc
                 timer2.Stop();
                 Timerstarted2 = false;
             }
+            // As on the drawer pages, the home settings are saved before the layout is replaced,
+            // so Back restores them.
+            if (nav_id == 1 && otherSide == false)
+            {
+                saveset();
+            }
 
 
             // wikidelinks must be filled before the German choice below searches it.
