@@ -200,13 +200,13 @@ namespace ArkCalc
                     // is 20%.
                     ProcentsHealthNeed = Math.Round((double)(Healthneed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededhealth.Text = Healthneed.ToString() + " pts (" + ProcentsHealthNeed.ToString() + "%)";
-                    // Spent share: 12% or less is OrangeRed, 13 to 16 is Orange, and above 17 is
+                    // Spent share: 12% or less is OrangeRed, 13 to 16 is Orange, and 17 or more is
                     // Green. A higher share means more points went into this stat.
                     if (ProcentsHealthNeed <= 12)
                         dinoiconStatsHealth.SetColorFilter(Color.OrangeRed);
                     else if (ProcentsHealthNeed >= 13 && ProcentsHealthNeed <= 16)
                         dinoiconStatsHealth.SetColorFilter(Color.Orange);
-                    else if (ProcentsHealthNeed > 17)
+                    else if (ProcentsHealthNeed >= 17)
                         dinoiconStatsHealth.SetColorFilter(Color.Green);
 
                     StaminaNeed = Math.Round((Convert.ToDouble(lookerstaminaStats.Text, System.Globalization.CultureInfo.InvariantCulture) - StaminaBase) / StaminaPerLVL, 0);
@@ -216,7 +216,7 @@ namespace ArkCalc
                         dinoiconStatsStamina.SetColorFilter(Color.OrangeRed);
                     else if (ProcentsStaminaNeed >= 13 && ProcentsStaminaNeed <= 16)
                         dinoiconStatsStamina.SetColorFilter(Color.Orange);
-                    else if (ProcentsStaminaNeed > 17)
+                    else if (ProcentsStaminaNeed >= 17)
                         dinoiconStatsStamina.SetColorFilter(Color.Green);
 
                     // Without an oxygen stat, oxygen counts as 0 points, so it takes nothing out
@@ -231,7 +231,7 @@ namespace ArkCalc
                             dinoiconStatsOxygen.SetColorFilter(Color.OrangeRed);
                         else if (ProcentsO2Need >= 13 && ProcentsO2Need <= 16)
                             dinoiconStatsOxygen.SetColorFilter(Color.Orange);
-                        else if (ProcentsO2Need > 17)
+                        else if (ProcentsO2Need >= 17)
                             dinoiconStatsOxygen.SetColorFilter(Color.Green);
                     }
                     else
@@ -249,7 +249,7 @@ namespace ArkCalc
                         dinoiconStatsFood.SetColorFilter(Color.OrangeRed);
                     else if (ProcentsFoodNeed >= 13 && ProcentsFoodNeed <= 16)
                         dinoiconStatsFood.SetColorFilter(Color.Orange);
-                    else if (ProcentsFoodNeed > 17)
+                    else if (ProcentsFoodNeed >= 17)
                         dinoiconStatsFood.SetColorFilter(Color.Green);
 
                     WeightNeed = Math.Round((Convert.ToDouble(lookerweightStats.Text, System.Globalization.CultureInfo.InvariantCulture) - WeightBase) / WeightPerLVL, 0);
@@ -259,7 +259,7 @@ namespace ArkCalc
                         dinoiconStatsWeight.SetColorFilter(Color.OrangeRed);
                     else if (ProcentsWeightNeed >= 13 && ProcentsWeightNeed <= 16)
                         dinoiconStatsWeight.SetColorFilter(Color.Orange);
-                    else if (ProcentsWeightNeed > 17)
+                    else if (ProcentsWeightNeed >= 17)
                         dinoiconStatsWeight.SetColorFilter(Color.Green);
 
                     MeleeNeed = Math.Round((Convert.ToDouble(lookermeleeStats.Text, System.Globalization.CultureInfo.InvariantCulture) - MeleeBase) / MeleePerLVL, 0);
@@ -269,7 +269,7 @@ namespace ArkCalc
                         dinoiconStatsMelee.SetColorFilter(Color.OrangeRed);
                     else if (ProcentsMeleeNeed >= 13 && ProcentsMeleeNeed <= 16)
                         dinoiconStatsMelee.SetColorFilter(Color.Orange);
-                    else if (ProcentsMeleeNeed > 17)
+                    else if (ProcentsMeleeNeed >= 17)
                         dinoiconStatsMelee.SetColorFilter(Color.Green);
 
                     // Remainder = total points minus every stat's points. Example: 20 points, with
@@ -280,12 +280,12 @@ namespace ArkCalc
                     LvL = Math.Round((double)(pointsneededgesagtInt / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + LvL.ToString() + "%)";
                     // Colours run the other way here. A small unspent share is Green, 9 to 19 is
-                    // Orange, and above 20 is OrangeRed.
+                    // Orange, and 20 or more is OrangeRed.
                     if (LvL <= 8)
                         pointsIcon.SetColorFilter(Color.Green);
                     else if (LvL >= 9 && LvL <= 19)
                         pointsIcon.SetColorFilter(Color.Orange);
-                    else if (LvL > 20)
+                    else if (LvL >= 20)
                         pointsIcon.SetColorFilter(Color.OrangeRed);
                 }
             }
