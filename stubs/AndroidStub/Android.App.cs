@@ -1,6 +1,7 @@
 // Stand-in for Android's android.app (Xamarin Android.App): Activity with its lifecycle, Application, AlertDialog.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -25,6 +26,7 @@ namespace Android.App
         internal View ContentView;
         internal string ContentLayout;
         internal bool IsFinished, Resumed, Closed;
+        bool layoutPosted;
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -67,6 +69,25 @@ namespace Android.App
         public virtual View FindViewById(int id) => ContentView?.Find(id);
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        // as a device's next layout pass after the current UI work: the adapter views whose selection
+        // changed get their ItemSelected in the order of the view tree; a gone view is not laid out
+        // and waits until it is shown
+        internal void RequestLayout()
+        {
+            if (layoutPosted)
+                return;
+            layoutPosted = true;
+            Looper.MainLooper.Post(() =>
+            {
+                layoutPosted = false;
+                foreach (var view in LaidOut(ContentView).OfType<Android.Widget.AdapterView>().ToList())
+                    view.NotifySelection();
+            });
+        }
+
+        static IEnumerable<View> LaidOut(View view) => view == null || view.Visibility == ViewStates.Gone ? Enumerable.Empty<View>()
+            : new[] { view }.Concat((view as ViewGroup)?.Children.SelectMany(LaidOut) ?? Enumerable.Empty<View>());
 
         public void RunOnUiThread(Action action)
         {

@@ -123,7 +123,19 @@ namespace Android.Views
             this.context = context;
         }
 
-        public virtual ViewStates Visibility { get; set; }
+        ViewStates visibility;
+
+        public virtual ViewStates Visibility
+        {
+            get => visibility;
+            set
+            {
+                // a gone view that is shown is laid out in the next layout pass
+                if (visibility == ViewStates.Gone && value != ViewStates.Gone)
+                    (context as Android.App.Activity)?.RequestLayout();
+                visibility = value;
+            }
+        }
         public virtual bool Enabled { get; set; } = true;
         public virtual bool Selected { get; set; }
         public virtual bool HasFocus => Focused == this;

@@ -247,7 +247,7 @@ namespace Android.Widget
     public abstract class AdapterView : ViewGroup
     {
         internal int Selection = -1;
-        bool notifyPosted;
+        bool selectionChanged;
 
         protected AdapterView(Context context) : base(context)
         {
@@ -261,18 +261,20 @@ namespace Android.Widget
 
         public Java.Lang.Object GetItemAtPosition(int position) => Entries.GetItem(position);
 
-        // as the next layout pass does on a device: one ItemSelected after the current UI work
+        // one ItemSelected in the next layout pass that lays this view out (Activity.RequestLayout)
         internal void NotifySelectionLater()
         {
-            if (notifyPosted)
+            selectionChanged = true;
+            (context as Android.App.Activity)?.RequestLayout();
+        }
+
+        internal void NotifySelection()
+        {
+            if (!selectionChanged)
                 return;
-            notifyPosted = true;
-            Looper.MainLooper.Post(() =>
-            {
-                notifyPosted = false;
-                if (Selection >= 0)
-                    ItemSelected?.Invoke(this, new ItemSelectedEventArgs(Selection));
-            });
+            selectionChanged = false;
+            if (Selection >= 0)
+                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(Selection));
         }
 
         public class ItemSelectedEventArgs : EventArgs
