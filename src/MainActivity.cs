@@ -407,8 +407,7 @@ namespace ArkCalc
 
         /// <summary>
         /// Each key has a default for a first run. If reading fails, the catch applies fixed values
-        /// instead. Note that the fallback sets singleplayerdmgmulti to 1, while the normal
-        /// missing-key default is 0.
+        /// instead.
         /// </summary>
         protected void retrieveset()
         {
@@ -449,7 +448,7 @@ namespace ArkCalc
                 bool TranslateDinoName = prefs.GetBoolean("TranslateDinoname", false);
                 string Acknowledge = prefs.GetString("ack", "xxx");
                 bool DeleteJson = prefs.GetBoolean("DeleteJson", true);
-                int singleplayerdmgmulti = prefs.GetInt("singleplayerdmgmulti", 0);
+                int singleplayerdmgmulti = prefs.GetInt("singleplayerdmgmulti", 1);
                 int singleplayersavedspinnernumber = prefs.GetInt("singleplayerspinnerchoice", 0);
                 // View fields are assigned only after every value has been read, so a read failure
                 // leaves the views for the catch block to fill.

@@ -59,5 +59,12 @@ namespace ArkCalc.Tests
             Assert.Contains("dialog \"S'il-vous-plait veuillez noter A-Calc\"", screen);
             Assert.Contains("negative \"Ne me rappelle pas\"", screen);
         }
+
+        [Fact]
+        public void SinglePlayerSavedWithoutDamageMultiplierCountsHits()
+        {
+            using var app = StartWithSettings("{\"Single\":\"yes\",\"Showed\":true}");
+            Assert.Contains("editBow EditText \"5\"", app.Run("show"));
+        }
     }
 }
