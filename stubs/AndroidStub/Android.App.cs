@@ -27,6 +27,8 @@ namespace Android.App
         internal string ContentLayout;
         internal bool IsFinished, Resumed, Closed;
         bool layoutPosted;
+        // the UI thread the activity was started on; work posted after it ended is dropped
+        readonly Looper looper = Looper.MainLooper;
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -78,7 +80,7 @@ namespace Android.App
             if (layoutPosted)
                 return;
             layoutPosted = true;
-            Looper.MainLooper.Post(() =>
+            looper.Post(() =>
             {
                 layoutPosted = false;
                 foreach (var view in LaidOut(ContentView).OfType<Android.Widget.AdapterView>().ToList())
@@ -91,13 +93,13 @@ namespace Android.App
 
         public void RunOnUiThread(Action action)
         {
-            Looper.MainLooper.RunOrPost(action);
+            looper.RunOrPost(action);
         }
 
         public virtual void Finish()
         {
             IsFinished = true;
-            Looper.MainLooper.Post(Close);
+            looper.Post(Close);
         }
 
         internal void Start()
