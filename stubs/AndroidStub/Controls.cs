@@ -39,6 +39,7 @@ namespace SearchableSpinner.Droid.Controls
 
         public void SetSelected(int position)
         {
+            Items.ForEach(i => i.IsSelected = false);
             Items[position].IsSelected = true;
             Adapter = new ArrayAdapter(context, Android.Resource.Layout.SimpleSpinnerItem, new[] { Items[position].Name });
         }
@@ -46,7 +47,6 @@ namespace SearchableSpinner.Droid.Controls
         // a pick in the search dialog leaves exactly this item selected
         internal void Pick(int position)
         {
-            Items.ForEach(i => i.IsSelected = false);
             SetSelected(position);
         }
     }
