@@ -17,7 +17,12 @@ namespace Android.OS
     // one thread running posted work in order, with a SynchronizationContext so that awaits resume on it
     public class Looper : Java.Lang.Object
     {
-        public static Looper MainLooper { get; internal set; }
+        static Looper newest;
+        static readonly AsyncLocal<Looper> app = new AsyncLocal<Looper>();
+
+        // the UI thread of the app whose work is running (it flows into the tasks and timers that app started),
+        // else the newest one: work of an app that has ended goes to its own ended thread and is dropped
+        public static Looper MainLooper { get => app.Value ?? newest; internal set => newest = value; }
 
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread thread;
@@ -58,6 +63,7 @@ namespace Android.OS
         void Loop()
         {
             SynchronizationContext.SetSynchronizationContext(new UiContext(this));
+            app.Value = this;
             foreach (var action in queue.GetConsumingEnumerable())
             {
                 try
