@@ -21,6 +21,15 @@ namespace ArkCalc.Tests
             Host = Host.Start(typeof(MainActivity).Assembly);
         }
 
+        /// <summary>Starts on a settings file as an earlier run or version of the app left it.</summary>
+        public static App WithSettings(string json)
+        {
+            var home = Directory.CreateTempSubdirectory("acalc").FullName;
+            Directory.CreateDirectory(Path.Combine(home, ".acalc", "shared_prefs"));
+            File.WriteAllText(Path.Combine(home, ".acalc", "shared_prefs", "acalcsettings.json"), json);
+            return new App(home);
+        }
+
         public MainActivity Activity => (MainActivity)Host.Activity;
 
         public string Run(params string[] commands)

@@ -1,4 +1,3 @@
-using System.IO;
 using Android.Views;
 using Android.Widget;
 using Plugin.InAppBilling;
@@ -72,11 +71,10 @@ namespace ArkCalc.Tests
         public void StartAfterCountPassesFifteenAsksForARatingOnceAndRateOpensTheStore()
         {
             // what fourteen starts leave in the settings (the count starts at 1), consent answered
-            var home = Directory.CreateTempSubdirectory("acalc").FullName;
-            Directory.CreateDirectory(Path.Combine(home, ".acalc", "shared_prefs"));
-            File.WriteAllText(Path.Combine(home, ".acalc", "shared_prefs", "acalcsettings.json"), "{\"RateCount2\":15,\"Showed\":true}");
-            using (var app = new App(home))
+            string home;
+            using (var app = App.WithSettings("{\"RateCount2\":15,\"Showed\":true}"))
             {
+                home = app.Home;
                 Assert.Contains("buttons: positive \"Google\"", app.Run("show"));
                 Assert.Contains("intent: android.intent.action.VIEW market://details?id=com.wellera.acalcguide", app.Run("press positive"));
             }

@@ -1,19 +1,9 @@
-using System.IO;
 using Xunit;
 
 namespace ArkCalc.Tests
 {
     public class SettingsLanguageTests
     {
-        // a settings file as an earlier run or version of the app left it
-        static App StartWithSettings(string json)
-        {
-            var home = Directory.CreateTempSubdirectory("acalc").FullName;
-            Directory.CreateDirectory(Path.Combine(home, ".acalc", "shared_prefs"));
-            File.WriteAllText(Path.Combine(home, ".acalc", "shared_prefs", "acalcsettings.json"), json);
-            return new App(home);
-        }
-
         [Fact]
         public void LanguagePickRelabelsHomeAndDrawerAndResortsCreatures()
         {
@@ -53,7 +43,7 @@ namespace ArkCalc.Tests
         [Fact]
         public void FirstCalculationAndRatePromptUseTheSavedLanguage()
         {
-            using var app = StartWithSettings("{\"LangPosition\":3,\"DinoArryLangPosition\":3,\"RateCount2\":15,\"Showed\":true}");
+            using var app = App.WithSettings("{\"LangPosition\":3,\"DinoArryLangPosition\":3,\"RateCount2\":15,\"Showed\":true}");
             var screen = app.Run("show");
             Assert.Contains("textFavorsFood TextView \"Favorise la nourriture: Croquettes normales\"", screen);
             Assert.Contains("dialog \"S'il-vous-plait veuillez noter A-Calc\"", screen);
@@ -63,7 +53,7 @@ namespace ArkCalc.Tests
         [Fact]
         public void SinglePlayerSavedWithoutDamageMultiplierCountsHits()
         {
-            using var app = StartWithSettings("{\"Single\":\"yes\",\"Showed\":true}");
+            using var app = App.WithSettings("{\"Single\":\"yes\",\"Showed\":true}");
             Assert.Contains("editBow EditText \"5\"", app.Run("show"));
         }
     }
