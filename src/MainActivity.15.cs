@@ -147,7 +147,7 @@ namespace ArkCalc
                     EditText add = FindViewById<EditText>(addIds[i]);
                     int typed, added;
                     int.TryParse(strom.Text, out typed);
-                    int.TryParse(add == strom ? "" : add.Text, out added);
+                    int.TryParse(add.Text, out added);
                     // More than this food alone needs is never eaten.
                     amounts[i] = Math.Min(Math.Max(typed, 0) + Math.Max(added, 0), cap);
                 }
