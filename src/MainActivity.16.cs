@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
@@ -250,7 +249,7 @@ namespace ArkCalc
 
         /// <summary>
         /// Ads off for a purchase: the banner is destroyed here, since the lifecycle skips it once
-        /// rightPlace is set, and the "GO Pro" item and the banner space are hidden as adsinit does.
+        /// rightPlace is set; adsinit then hides the "GO Pro" item and the banner space.
         /// </summary>
         private void Werbung_aus()
         {
@@ -259,8 +258,7 @@ namespace ArkCalc
                 adView.Destroy();
             }
             rightPlace = true;
-            navigationView.Menu.GetItem(10).SetVisible(false);
-            FindViewById<FrameLayout>(Resource.Id.ad_view_container).Visibility = ViewStates.Gone;
+            adsinit();
         }
 
         /// <summary>

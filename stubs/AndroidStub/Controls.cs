@@ -37,17 +37,12 @@ namespace SearchableSpinner.Droid.Controls
 
         public SpinnerItem GetSelectedItem() => Items?.Find(i => i.IsSelected);
 
+        // also a pick in the search dialog: exactly this item is left selected
         public void SetSelected(int position)
         {
             Items.ForEach(i => i.IsSelected = false);
             Items[position].IsSelected = true;
             Adapter = new ArrayAdapter(context, Android.Resource.Layout.SimpleSpinnerItem, new[] { Items[position].Name });
-        }
-
-        // a pick in the search dialog leaves exactly this item selected
-        internal void Pick(int position)
-        {
-            SetSelected(position);
         }
     }
 }

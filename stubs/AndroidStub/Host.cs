@@ -183,7 +183,7 @@ namespace AndroidStub
             if (i < 0)
                 return "no item " + text;
             if (spinner is SpinnerSearch search)
-                search.Pick(i);
+                search.SetSelected(i);
             else
                 spinner.SetSelection(i);
             return null;
