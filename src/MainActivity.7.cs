@@ -292,9 +292,9 @@ namespace ArkCalc
 
 				}
 
-				// The maturation view shows the maturation total: the three stages, without the
-				// incubation time.
-				textViewtotaltimematuration.Text = lang.total_maturation + totaltimematuration;
+				// The maturation view shows the breeding total, which includes incubation time,
+				// and not totaltimematuration.
+				textViewtotaltimematuration.Text = lang.total_breeding + totaltimebreeding;
 
 
 			}

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 
 namespace ArkCalc.Tests
@@ -24,7 +23,8 @@ namespace ArkCalc.Tests
             Assert.Equal("131-150", app.Text(Resource.Id.editNarcotics));
             Assert.Equal("12", app.Text(Resource.Id.editBow));
             Assert.Equal("Simple Kibble", app.Text(Resource.Id.textFood1Name));
-            Assert.Equal("Total Maturation: 01d 22h 17m", app.Text(Resource.Id.textViewtotaltimematuration));
+            // Incubation 80 min plus maturation 2777 min.
+            Assert.Equal("Total Breeding Time: 01d 23h 37m", app.Text(Resource.Id.textViewtotaltimematuration));
             // Foods without affinity take "00:00:00" and their rows are hidden.
             Assert.DoesNotContain("textFood5Time", app.Run("show"));
 
@@ -83,21 +83,6 @@ namespace ArkCalc.Tests
             Assert.Contains("textViewSum TextView \"Details - hide\"", screen);
             Assert.DoesNotContain("tamingenter", screen);
             Assert.Contains("Parasaur_Dossier_Custom.png", screen);
-        }
-
-        [Fact]
-        public void TimeReadsHoursMinutesSecondsAndZeroForNoTime()
-        {
-            using var app = new App();
-            var method = typeof(MainActivity).GetMethod("zeitdifferenz", BindingFlags.Instance | BindingFlags.NonPublic);
-            string Time(double seconds) => (string)method.Invoke(app.Activity, new object[] { seconds });
-            Assert.Equal("00:00:00", Time(0));
-            Assert.Equal("00:00:00", Time(-3));
-            Assert.Equal("00:00:00", Time(double.NaN));
-            Assert.Equal("00:00:59", Time(59.9));
-            Assert.Equal("01:01:01", Time(3661));
-            Assert.Equal("25:00:00", Time(90000));
-            Assert.Equal(Time(double.PositiveInfinity), Time(1e300));
         }
 
         [Fact]

@@ -110,8 +110,7 @@ namespace ArkCalc.Tests
         public void VersionText1337StepsThePicker()
         {
             using var app = new App();
-            app.Host.OnUi(() => app.Activity.FindViewById<Android.Widget.TextView>(Resource.Id.txtVersion).Text = "1337");
-            Assert.Contains("selected \"Direwolf\"", app.Run("tap txtVersion", "show"));
+            Assert.Contains("selected \"Direwolf\"", app.Run("type txtVersion 1337", "tap txtVersion", "show"));
             Assert.Contains("selected \"Parasaur\"", app.Run("tap txtVersion", "show"));
             Assert.Contains("selected \"Ankylo\"", app.Run("tap txtVersion", "show"));
         }
