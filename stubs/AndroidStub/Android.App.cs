@@ -143,7 +143,7 @@ namespace Android.App
         internal void Press(int which)
         {
             Open.Remove(this);
-            Buttons[which].Handler?.Invoke(this, new DialogClickEventArgs(which));
+            Buttons[which].Handler?.Invoke(this, new DialogClickEventArgs());
         }
     }
 

@@ -60,33 +60,21 @@ namespace Android.Content
     {
         public const string ActionView = "android.intent.action.VIEW";
 
-        public string Action { get; }
-        public Net.Uri Data { get; }
-        public ActivityFlags Flags { get; private set; }
+        readonly string text;
 
         public Intent(string action, Net.Uri uri)
         {
-            Action = action;
-            Data = uri;
+            text = action + " " + uri;
         }
 
-        public virtual Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
-            return this;
-        }
+        // a new task changes nothing for the one activity here
+        public virtual Intent AddFlags(ActivityFlags flags) => this;
 
-        public override string ToString() => Action + " " + Data;
+        public override string ToString() => text;
     }
 
     public class DialogClickEventArgs : EventArgs
     {
-        public int Which { get; }
-
-        internal DialogClickEventArgs(int which)
-        {
-            Which = which;
-        }
     }
 
     public class ActivityNotFoundException : Java.Lang.Exception

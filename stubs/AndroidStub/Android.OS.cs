@@ -106,28 +106,6 @@ namespace Android.OS
 
             public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state));
 
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                if (looper.IsCurrentThread)
-                {
-                    d(state);
-                    return;
-                }
-                using var done = new ManualResetEventSlim();
-                looper.Post(() =>
-                {
-                    try
-                    {
-                        d(state);
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                done.Wait();
-            }
-
             public override SynchronizationContext CreateCopy() => this;
         }
     }

@@ -1,6 +1,5 @@
 // Stand-in for Android's android.text and android.text.style (Xamarin Android.Text, Android.Text.Style), for running on net10.0.
 using System;
-using System.Collections.Generic;
 using Android.Graphics;
 
 namespace Android.Text
@@ -8,7 +7,6 @@ namespace Android.Text
     [Flags]
     public enum SpanTypes
     {
-        InclusiveExclusive = 0
     }
 
     public class TextChangedEventArgs : EventArgs
@@ -18,16 +16,15 @@ namespace Android.Text
     public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
     {
         readonly string text;
-        internal readonly List<(Java.Lang.Object What, int Start, int End)> Spans = new List<(Java.Lang.Object, int, int)>();
 
         public SpannableString(string source)
         {
             text = source;
         }
 
+        // a span only changes how the text is drawn
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
-            Spans.Add((what, start, end));
         }
 
         public int Length() => text.Length;
@@ -40,11 +37,8 @@ namespace Android.Text.Style
 {
     public class ForegroundColorSpan : Java.Lang.Object
     {
-        internal readonly Color Color;
-
         public ForegroundColorSpan(Color color)
         {
-            Color = color;
         }
     }
 }

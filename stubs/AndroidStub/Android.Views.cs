@@ -13,7 +13,6 @@ namespace Android.Views
     public enum ViewStates
     {
         Visible = 0,
-        Invisible = 4,
         Gone = 8
     }
 
@@ -31,18 +30,15 @@ namespace Android.Views
     public class KeyEvent : Java.Lang.Object
     {
         public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
 
-        public KeyEvent(KeyEventActions action, Keycode code)
+        public KeyEvent(KeyEventActions action)
         {
             Action = action;
-            KeyCode = code;
         }
     }
 
     public class Window : Java.Lang.Object
     {
-        internal bool DecorFitsSystemWindows = true;
     }
 
     public interface IMenu
@@ -116,7 +112,7 @@ namespace Android.Views
         internal readonly Context context;
         internal int Id;
         internal string OnClick;
-        internal string Background, BackgroundColor;
+        internal string Background;
 
         public View(Context context)
         {
@@ -154,7 +150,6 @@ namespace Android.Views
 
         public virtual void SetBackgroundColor(Color color)
         {
-            BackgroundColor = color.ToString();
         }
 
         public virtual void SetBackgroundResource(int resid)
@@ -170,7 +165,7 @@ namespace Android.Views
         internal void PressKey(Keycode code)
         {
             foreach (var action in new[] { KeyEventActions.Down, KeyEventActions.Up })
-                KeyPress?.Invoke(this, new KeyEventArgs(code, new KeyEvent(action, code)));
+                KeyPress?.Invoke(this, new KeyEventArgs(code, new KeyEvent(action)));
         }
 
         // a tap: the layout's android:onClick names the [Export] method of the activity

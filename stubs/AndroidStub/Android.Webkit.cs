@@ -1,5 +1,5 @@
 // Stand-in for Android's android.webkit (Xamarin Android.Webkit), for running on net10.0: a WebView renders
-// nothing here; it keeps the URL it was asked to load and its settings.
+// nothing here; it keeps the URL it was asked to load.
 using Android.Content;
 using Android.Views;
 
@@ -7,7 +7,6 @@ namespace Android.Webkit
 {
     public enum CacheModes
     {
-        Default = -1,
         CacheElseNetwork = 1,
         NoCache = 2
     }
@@ -25,38 +24,23 @@ namespace Android.Webkit
         public bool BuiltInZoomControls { get; set; }
         public bool LoadWithOverviewMode { get; set; }
         public bool UseWideViewPort { get; set; }
-        public CacheModes CacheMode { get; set; } = CacheModes.Default;
-        public ZoomDensity DefaultZoom { get; set; } = ZoomDensity.Medium;
-        internal bool SupportZoom = true;
+        public CacheModes CacheMode { get; set; }
+        public ZoomDensity DefaultZoom { get; set; }
 
         public void SetSupportZoom(bool support)
         {
-            SupportZoom = support;
         }
 
         public sealed class ZoomDensity : Java.Lang.Object
         {
-            readonly string name;
-
-            ZoomDensity(string name)
-            {
-                this.name = name;
-            }
-
-            public static ZoomDensity Far { get; } = new ZoomDensity("FAR");
-            public static ZoomDensity Medium { get; } = new ZoomDensity("MEDIUM");
-            public static ZoomDensity Close { get; } = new ZoomDensity("CLOSE");
-
-            public override string ToString() => name;
+            public static ZoomDensity Far { get; } = new ZoomDensity();
+            public static ZoomDensity Close { get; } = new ZoomDensity();
         }
     }
 
     public class WebView : ViewGroup
     {
         internal string Url;
-        internal WebViewClient Client;
-        internal int InitialScale;
-        internal bool CacheCleared;
 
         public WebView(Context context) : base(context)
         {
@@ -66,12 +50,10 @@ namespace Android.Webkit
 
         public virtual void ClearCache(bool includeDiskFiles)
         {
-            CacheCleared = true;
         }
 
         public virtual void SetWebViewClient(WebViewClient client)
         {
-            Client = client;
         }
 
         public virtual void LoadUrl(string url)
@@ -81,19 +63,15 @@ namespace Android.Webkit
 
         public virtual void SetInitialScale(int scaleInPercent)
         {
-            InitialScale = scaleInPercent;
         }
     }
 
     public class CookieManager : Java.Lang.Object
     {
-        internal bool AcceptCookie = true;
-
         public static CookieManager Instance { get; } = new CookieManager();
 
         public void SetAcceptCookie(bool accept)
         {
-            AcceptCookie = accept;
         }
     }
 }

@@ -38,7 +38,8 @@ namespace Android.Widget
     {
         string text = "";
         internal string Hint;
-        internal Color TextColor;
+        // the colour the app gave the text, if any
+        internal Color? TextColor;
 
         public TextView(Context context) : base(context)
         {
@@ -94,7 +95,7 @@ namespace Android.Widget
                 if (isChecked == value)
                     return;
                 isChecked = value;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
             }
         }
 
@@ -108,12 +109,6 @@ namespace Android.Widget
 
         public class CheckedChangeEventArgs : EventArgs
         {
-            public bool IsChecked { get; }
-
-            public CheckedChangeEventArgs(bool isChecked)
-            {
-                IsChecked = isChecked;
-            }
         }
     }
 
@@ -128,7 +123,8 @@ namespace Android.Widget
     {
         // what the view shows: "drawable/NAME", or the URL an image loader put in
         internal string Source;
-        internal Color ColorFilter;
+        // the tint the app gave the image, if any
+        internal Color? ColorFilter;
 
         public ImageView(Context context) : base(context)
         {
@@ -145,21 +141,7 @@ namespace Android.Widget
         }
     }
 
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context)
-        {
-        }
-    }
-
-    public abstract class AbsSeekBar : ProgressBar
-    {
-        protected AbsSeekBar(Context context) : base(context)
-        {
-        }
-    }
-
-    public class RatingBar : AbsSeekBar
+    public class RatingBar : View
     {
         public RatingBar(Context context) : base(context)
         {
@@ -209,30 +191,22 @@ namespace Android.Widget
         Java.Lang.Object GetItem(int position);
     }
 
-    public abstract class BaseAdapter : Java.Lang.Object, ISpinnerAdapter
-    {
-        public abstract int Count { get; }
-        public abstract Java.Lang.Object GetItem(int position);
-    }
-
-    public class ArrayAdapter : BaseAdapter
+    public class ArrayAdapter : Java.Lang.Object, ISpinnerAdapter
     {
         readonly IList items;
-        internal int ItemLayout, DropDownLayout;
 
         public ArrayAdapter(Context context, int textViewResourceId, IList objects)
         {
-            ItemLayout = textViewResourceId;
             items = objects;
         }
 
-        public override int Count => items.Count;
+        public int Count => items.Count;
 
-        public override Java.Lang.Object GetItem(int position) => new Java.Lang.Boxed(items[position]);
+        public Java.Lang.Object GetItem(int position) => new Java.Lang.Boxed(items[position]);
 
+        // the look of the open list; the host lists the items as text
         public virtual void SetDropDownViewResource(int resource)
         {
-            DropDownLayout = resource;
         }
     }
 
@@ -288,11 +262,11 @@ namespace Android.Widget
         }
     }
 
-    public abstract class AbsSpinner : AdapterView
+    public class Spinner : AdapterView
     {
         ISpinnerAdapter adapter;
 
-        protected AbsSpinner(Context context) : base(context)
+        public Spinner(Context context) : base(context)
         {
         }
 
@@ -315,13 +289,6 @@ namespace Android.Widget
                 return;
             Selection = position;
             NotifySelectionLater();
-        }
-    }
-
-    public class Spinner : AbsSpinner
-    {
-        public Spinner(Context context) : base(context)
-        {
         }
     }
 }

@@ -10,33 +10,24 @@ namespace AndroidX.AppCompat.App
 {
     public class ActionBar : Java.Lang.Object
     {
-        internal readonly Widget.Toolbar Toolbar;
-        internal bool HomeAsUp, ShowTitle = true, HomeButtonEnabled;
-        internal string HomeIndicator;
-
-        internal ActionBar(Widget.Toolbar toolbar)
-        {
-            Toolbar = toolbar;
-        }
+        internal bool HomeAsUp;
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
             HomeAsUp = showHomeAsUp;
         }
 
+        // the text screen shows no title bar
         public void SetDisplayShowTitleEnabled(bool showTitle)
         {
-            ShowTitle = showTitle;
         }
 
         public virtual void SetHomeButtonEnabled(bool enabled)
         {
-            HomeButtonEnabled = enabled;
         }
 
         public virtual void SetHomeAsUpIndicator(int resId)
         {
-            HomeIndicator = ResourceTable.Name("Drawable", resId);
         }
     }
 
@@ -48,7 +39,7 @@ namespace AndroidX.AppCompat.App
 
         public virtual void SetSupportActionBar(Widget.Toolbar toolbar)
         {
-            actionBar = toolbar == null ? null : new ActionBar(toolbar);
+            actionBar = toolbar == null ? null : new ActionBar();
         }
     }
 
@@ -77,14 +68,13 @@ namespace AndroidX.Core.View
 {
     public static class WindowCompat
     {
+        // the text screen has no system bars to draw behind
         public static void SetDecorFitsSystemWindows(Window window, bool decorFitsSystemWindows)
         {
-            window.DecorFitsSystemWindows = decorFitsSystemWindows;
         }
 
         public static void EnableEdgeToEdge(Window window)
         {
-            window.DecorFitsSystemWindows = false;
         }
     }
 

@@ -248,7 +248,7 @@ namespace AndroidStub
             return lines;
         }
 
-        // one line for a view with an id or something to show: id, kind, text and state
+        // one line for a view with an id or something to show: id, kind, text, colours and state
         static string Line(View view)
         {
             var parts = new List<string>();
@@ -285,6 +285,10 @@ namespace AndroidStub
                     parts.Add("(drawer open)");
                     break;
             }
+            if (view is TextView { TextColor: not null } coloured)
+                parts.Add("color " + coloured.TextColor);
+            if (view is ImageView { ColorFilter: not null } tinted)
+                parts.Add("tint " + tinted.ColorFilter);
             if (view.Background != null)
                 parts.Add("background " + view.Background);
             if (!view.Enabled)

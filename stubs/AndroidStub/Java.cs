@@ -24,14 +24,7 @@ namespace Java.Lang
         public override string ToString() => Value?.ToString() ?? "";
     }
 
-    public class Throwable : System.Exception
-    {
-        public Throwable(string message = null) : base(message)
-        {
-        }
-    }
-
-    public class Exception : Throwable
+    public class Exception : System.Exception
     {
         public Exception(string message = null) : base(message)
         {

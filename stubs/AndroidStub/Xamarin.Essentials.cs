@@ -31,29 +31,18 @@ namespace Xamarin.Essentials
     public enum NetworkAccess
     {
         Unknown = 0,
-        None = 1,
-        Local = 2,
         ConstrainedInternet = 3,
         Internet = 4
     }
 
     public enum ConnectionProfile
     {
-        Unknown = 0,
-        Ethernet = 3,
-        WiFi = 4
     }
 
     public class ConnectivityChangedEventArgs : EventArgs
     {
         public NetworkAccess NetworkAccess { get; }
         public IEnumerable<ConnectionProfile> ConnectionProfiles { get; }
-
-        public ConnectivityChangedEventArgs(NetworkAccess access, IEnumerable<ConnectionProfile> connectionProfiles)
-        {
-            NetworkAccess = access;
-            ConnectionProfiles = connectionProfiles;
-        }
     }
 
     public static class Connectivity

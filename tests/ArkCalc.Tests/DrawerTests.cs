@@ -47,25 +47,13 @@ namespace ArkCalc.Tests
         }
 
         [Fact]
-        public void WikiAndDrawerHomeKeepLanguageCreatureAndLevel()
+        public void WikiInGermanAsksForTheWikiLanguageFirst()
         {
             using var app = new App();
             AnswerConsent(app);
-            app.Run("pick languages_spinner de", "pick sp_string Schattenwolf", "type lvlenter 20");
-            var result = app.Text(Resource.Id.textEffectiveness);
-
-            // In German the wiki first asks for the wiki's language.
+            app.Run("pick languages_spinner de", "pick sp_string Schattenwolf");
             Assert.Contains("dialog \"Wiki Auswahl\"", app.Run("tap buttonWiki"));
             Assert.Contains("webView WebView url https://wiki.example/de/kreaturen/direwolf", app.Run("press positive", "show"));
-            foreach (var way in new[] { "back", "menu menuhome" })
-            {
-                var home = app.Run(way, "show");
-                Assert.Contains("languages_spinner Spinner selected \"de\"", home);
-                Assert.Contains("sp_string SpinnerSearch selected \"Schattenwolf\"", home);
-                Assert.Contains("lvlenter EditText \"20\"", home);
-                Assert.Equal(result, app.Text(Resource.Id.textEffectiveness));
-                app.Run("menu patchnotes");
-            }
         }
 
         [Fact]

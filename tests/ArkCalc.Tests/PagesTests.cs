@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using Android.Graphics;
-using Android.Widget;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -10,10 +7,6 @@ namespace ArkCalc.Tests
 {
     public class PagesTests
     {
-        // The colour an icon was given with SetColorFilter, as the stand-in keeps it.
-        static Color Tint(App app, int id) =>
-            (Color)typeof(ImageView).GetField("ColorFilter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.View<ImageView>(id));
-
         [Fact]
         public void SpinnerPagesListTheDataAndPickingLoadsAnotherPage()
         {
@@ -22,6 +15,11 @@ namespace ArkCalc.Tests
             Assert.Contains("spinner_OverviewsChange Spinner selected \"Carry overview\" items Carry overview | Breeding overview", overviews);
             Assert.Contains("webViewMapsOverview WebView url https://content.example/apps/overviews/carry.html", overviews);
             Assert.Contains("webViewMapsOverview WebView url https://content.example/apps/overviews/breeding.html", app.Run("pick spinner_OverviewsChange Breeding overview", "show"));
+
+            var recipes = app.Run("menu recipes", "show");
+            Assert.Contains("overviewRecipesArrayRecipes_Spinner_wholeapp Spinner selected \"Taming-Kibble-Chart\" items Taming-Kibble-Chart | Recipes", recipes);
+            Assert.Contains("webRecipesPage WebView url https://content.example/apps/recipes/kibble-chart.html", recipes);
+            Assert.Contains("webRecipesPage WebView url https://content.example/apps/recipes/index.html", app.Run("pick overviewRecipesArrayRecipes_Spinner_wholeapp Recipes", "show"));
 
             // A map shows its picture; a spawn map its page in the other view.
             var maps = app.Run("menu spawnmap", "show");
@@ -51,15 +49,16 @@ namespace ArkCalc.Tests
             Assert.Equal("3 pts (10%)", app.Text(Resource.Id.pointsneededmelee));
             Assert.Equal("2 pts (7%)", app.Text(Resource.Id.pointsneededgesagt));
             // Bands: up to 12 % OrangeRed, 13-16 % Orange, from 17 % Green.
-            Assert.Equal(Color.Green, Tint(app, Resource.Id.dinoiconStatsHealth));
-            Assert.Equal(Color.Orange, Tint(app, Resource.Id.dinoiconStatsStamina));
-            Assert.Equal(Color.OrangeRed, Tint(app, Resource.Id.dinoiconStatsOxygen));
-            Assert.Equal(Color.Green, Tint(app, Resource.Id.pointsIcon));
+            var screen = app.Run("show");
+            Assert.Contains("dinoiconStatsHealth ImageView tint Green", screen);
+            Assert.Contains("dinoiconStatsStamina ImageView tint Orange\n", screen);
+            Assert.Contains("dinoiconStatsOxygen ImageView tint OrangeRed", screen);
+            Assert.Contains("pointsIcon ImageView tint Green", screen);
 
             // Unspent points: up to 8 % Green, 9-19 % Orange, from 20 % OrangeRed.
             app.Run("type lookerweightStats 280", "type lookermeleeStats 100");
             Assert.Equal("6 pts (20%)", app.Text(Resource.Id.pointsneededgesagt));
-            Assert.Equal(Color.OrangeRed, Tint(app, Resource.Id.pointsIcon));
+            Assert.Contains("pointsIcon ImageView tint OrangeRed", app.Run("show"));
         }
 
         [Fact]

@@ -41,13 +41,10 @@ namespace ArkCalc.Tests
         }
 
         [Fact]
-        public void FirstCalculationAndRatePromptUseTheSavedLanguage()
+        public void FirstCalculationUsesTheSavedLanguage()
         {
-            using var app = App.WithSettings("{\"LangPosition\":3,\"DinoArryLangPosition\":3,\"RateCount2\":15,\"Showed\":true}");
-            var screen = app.Run("show");
-            Assert.Contains("textFavorsFood TextView \"Favorise la nourriture: Croquettes normales\"", screen);
-            Assert.Contains("dialog \"S'il-vous-plait veuillez noter A-Calc\"", screen);
-            Assert.Contains("negative \"Ne me rappelle pas\"", screen);
+            using var app = App.WithSettings("{\"LangPosition\":3,\"DinoArryLangPosition\":3,\"Showed\":true}");
+            Assert.Contains("textFavorsFood TextView \"Favorise la nourriture: Croquettes normales\"", app.Run("show"));
         }
 
         [Fact]

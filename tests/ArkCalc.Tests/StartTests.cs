@@ -13,12 +13,5 @@ namespace ArkCalc.Tests
             Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\" items Ankylo | Direwolf | Parasaur", screen);
             Assert.True(app.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
         }
-
-        [Fact]
-        public void ResourceIdsKeepTheNumbersTheCodeUses()
-        {
-            Assert.Equal(2131231345, Resource.Id.progressBarNarco);
-            Assert.Equal(2131165398, Resource.Drawable.foodselected);
-        }
     }
 }

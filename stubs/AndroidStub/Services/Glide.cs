@@ -1,6 +1,5 @@
 // Stand-in for the Glide image loader (Bumptech.Glide, Bumptech.Glide.Request), for running on net10.0:
-// Load(url)...Into(imageView) makes the URL the ImageView's image source; nothing is downloaded.
-using System.Collections.Generic;
+// Load(url)...Into(imageView) makes the URL the ImageView's image source; nothing is downloaded or cached.
 using Android.Content;
 using Android.Widget;
 using Bumptech.Glide.Request;
@@ -11,29 +10,16 @@ namespace Bumptech.Glide
     {
         static readonly Glide instance = new Glide();
 
-        // the sources handed out so far: Glide's memory and disk cache
-        internal readonly HashSet<string> Cached = new HashSet<string>();
-
         public static RequestManager With(Context context) => new RequestManager();
 
         public static Glide Get(Context context) => instance;
 
-        internal static void Remember(string model)
-        {
-            lock (instance.Cached)
-                instance.Cached.Add(model);
-        }
-
         public virtual void ClearDiskCache()
         {
-            lock (Cached)
-                Cached.Clear();
         }
 
         public virtual void ClearMemory()
         {
-            lock (Cached)
-                Cached.Clear();
         }
     }
 
@@ -52,11 +38,10 @@ namespace Bumptech.Glide
         }
 
         // the options (no animation) change nothing for a view that is not drawn
-        public virtual RequestBuilder Apply(BaseRequestOptions requestOptions) => this;
+        public virtual RequestBuilder Apply(RequestOptions requestOptions) => this;
 
         public virtual Java.Lang.Object Into(ImageView view)
         {
-            Glide.Remember(model);
             view.Source = model;
             return this;
         }
@@ -65,18 +50,8 @@ namespace Bumptech.Glide
 
 namespace Bumptech.Glide.Request
 {
-    public abstract class BaseRequestOptions : Java.Lang.Object
+    public class RequestOptions : Java.Lang.Object
     {
-        internal bool DontAnimate;
-
-        public virtual Java.Lang.Object DontAnimate_T()
-        {
-            DontAnimate = true;
-            return this;
-        }
-    }
-
-    public class RequestOptions : BaseRequestOptions
-    {
+        public virtual Java.Lang.Object DontAnimate_T() => this;
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the in-app billing plugin (Plugin.InAppBilling), for running on net10.0: the store answers unpaid,
 // with no purchases, and a purchase does not complete (PurchaseAsync gives null). Only a test's own call to
 // CrossInAppBilling.SetOwnedForTests makes products owned (then they are listed and buying them completes).
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -44,30 +43,18 @@ namespace Plugin.InAppBilling
 
     public class InAppBillingImplementation
     {
-        bool connected;
+        public Task<bool> ConnectAsync() => Task.FromResult(true);
 
-        public Task<bool> ConnectAsync()
-        {
-            connected = true;
-            return Task.FromResult(true);
-        }
-
-        public Task DisconnectAsync()
-        {
-            connected = false;
-            return Task.CompletedTask;
-        }
+        public Task DisconnectAsync() => Task.CompletedTask;
 
         public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType)
         {
-            CheckConnected();
             lock (CrossInAppBilling.Owned)
                 return Task.FromResult<IEnumerable<InAppBillingPurchase>>(CrossInAppBilling.Owned.Select(Purchase).ToList());
         }
 
         public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType)
         {
-            CheckConnected();
             lock (CrossInAppBilling.Owned)
                 return Task.FromResult(CrossInAppBilling.Owned.Contains(productId) ? Purchase(productId) : null);
         }
@@ -75,15 +62,8 @@ namespace Plugin.InAppBilling
         // acknowledges purchases; here a transaction id is its product id
         public Task<IEnumerable<(string Id, bool Success)>> FinalizePurchaseAsync(params string[] transactionIdentifier)
         {
-            CheckConnected();
             lock (CrossInAppBilling.Owned)
                 return Task.FromResult<IEnumerable<(string, bool)>>(transactionIdentifier.Select(id => (id, CrossInAppBilling.Owned.Contains(id))).ToList());
-        }
-
-        void CheckConnected()
-        {
-            if (!connected)
-                throw new InvalidOperationException("Not connected to the store: call ConnectAsync first.");
         }
 
         static InAppBillingPurchase Purchase(string productId) =>

@@ -22,9 +22,6 @@ namespace MarcTron.Plugin
 
     sealed class MTAdmob : IMTAdmob
     {
-        internal string InterstitialAdUnit;
-        internal int ShowRequests;
-
         public bool UserPersonalizedAds { get; set; }
         public bool UseRestrictedDataProcessing { get; set; }
 #pragma warning disable CS0067
@@ -35,13 +32,11 @@ namespace MarcTron.Plugin
 
         public void LoadInterstitial(string adUnit)
         {
-            InterstitialAdUnit = adUnit;
         }
 
-        // nothing has loaded, so there is nothing to show; the request is only counted
+        // nothing has loaded, so there is nothing to show
         public void ShowInterstitial()
         {
-            ShowRequests++;
         }
     }
 }
