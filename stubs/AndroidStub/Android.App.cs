@@ -20,7 +20,7 @@ namespace Android.App
         public string Theme { get; set; }
     }
 
-    public class Activity : ContextWrapper
+    public class Activity : Context
     {
         readonly Window window = new Window();
         internal View ContentView;
@@ -119,7 +119,7 @@ namespace Android.App
         }
     }
 
-    public class Application : ContextWrapper
+    public class Application : Context
     {
         static Application app;
 

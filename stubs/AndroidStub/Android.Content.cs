@@ -52,10 +52,6 @@ namespace Android.Content
         }
     }
 
-    public class ContextWrapper : Context
-    {
-    }
-
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";

@@ -105,8 +105,6 @@ namespace Android.OS
             }
 
             public override void Post(SendOrPostCallback d, object state) => looper.Post(() => d(state));
-
-            public override SynchronizationContext CreateCopy() => this;
         }
     }
 

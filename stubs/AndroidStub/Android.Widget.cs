@@ -78,11 +78,11 @@ namespace Android.Widget
         }
     }
 
-    public abstract class CompoundButton : Button
+    public class CheckBox : Button
     {
         bool isChecked;
 
-        protected CompoundButton(Context context) : base(context)
+        public CheckBox(Context context) : base(context)
         {
         }
 
@@ -108,13 +108,6 @@ namespace Android.Widget
         }
 
         public class CheckedChangeEventArgs : EventArgs
-        {
-        }
-    }
-
-    public class CheckBox : CompoundButton
-    {
-        public CheckBox(Context context) : base(context)
         {
         }
     }

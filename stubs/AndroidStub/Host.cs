@@ -166,7 +166,7 @@ namespace AndroidStub
                 return "disabled";
             if (view is EditText)
                 view.RequestFocus();
-            else if (view.OnClick == null && !(view is CompoundButton))
+            else if (view.OnClick == null && !(view is CheckBox))
                 return "nothing happens";
             view.PerformClick();
             return null;
@@ -254,7 +254,7 @@ namespace AndroidStub
             var parts = new List<string>();
             switch (view)
             {
-                case CompoundButton box:
+                case CheckBox box:
                     parts.Add((box.Checked ? "[x] " : "[ ] ") + Quote(box.Text));
                     break;
                 case TextView text:

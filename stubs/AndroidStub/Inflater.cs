@@ -91,7 +91,7 @@ namespace AndroidStub
                 view.Visibility = Enum.Parse<ViewStates>(value, true);
             else if (a.Name == android + "enabled")
                 view.Enabled = bool.Parse(value);
-            else if (a.Name == android + "checked" && view is CompoundButton box)
+            else if (a.Name == android + "checked" && view is CheckBox box)
                 box.Checked = bool.Parse(value);
             else if (a.Name == android + "src" && view is ImageView image)
                 image.Source = ResourceTable.RefName(value);
