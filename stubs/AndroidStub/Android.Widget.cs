@@ -213,7 +213,8 @@ namespace Android.Widget
 
     public abstract class AdapterView : ViewGroup
     {
-        internal int Selection = -1;
+        ISpinnerAdapter adapter;
+        int selection = -1;
         bool selectionChanged;
 
         protected AdapterView(Context context) : base(context)
@@ -222,14 +223,31 @@ namespace Android.Widget
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
-        public virtual int SelectedItemPosition => Selection;
+        public virtual int SelectedItemPosition => selection;
 
-        internal abstract ISpinnerAdapter Entries { get; }
+        public Java.Lang.Object GetItemAtPosition(int position) => adapter.GetItem(position);
 
-        public Java.Lang.Object GetItemAtPosition(int position) => Entries.GetItem(position);
+        public virtual ISpinnerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                adapter = value;
+                selection = value != null && value.Count > 0 ? 0 : -1;
+                NotifySelectionLater();
+            }
+        }
+
+        public virtual void SetSelection(int position)
+        {
+            if (position == selection)
+                return;
+            selection = position;
+            NotifySelectionLater();
+        }
 
         // one ItemSelected in the next layout pass that lays this view out (Activity.RequestLayout)
-        internal void NotifySelectionLater()
+        void NotifySelectionLater()
         {
             selectionChanged = true;
             (context as Android.App.Activity)?.RequestLayout();
@@ -240,8 +258,8 @@ namespace Android.Widget
             if (!selectionChanged)
                 return;
             selectionChanged = false;
-            if (Selection >= 0)
-                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(Selection));
+            if (selection >= 0)
+                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(selection));
         }
 
         public class ItemSelectedEventArgs : EventArgs
@@ -257,31 +275,8 @@ namespace Android.Widget
 
     public class Spinner : AdapterView
     {
-        ISpinnerAdapter adapter;
-
         public Spinner(Context context) : base(context)
         {
-        }
-
-        internal override ISpinnerAdapter Entries => adapter;
-
-        public virtual ISpinnerAdapter Adapter
-        {
-            get => adapter;
-            set
-            {
-                adapter = value;
-                Selection = value != null && value.Count > 0 ? 0 : -1;
-                NotifySelectionLater();
-            }
-        }
-
-        public virtual void SetSelection(int position)
-        {
-            if (position == Selection)
-                return;
-            Selection = position;
-            NotifySelectionLater();
         }
     }
 }
