@@ -56,6 +56,14 @@ namespace ArkCalc.Tests
             }
         }
 
+        /// <summary>Runs the command until what it printed so far contains the text, or fails after the timeout.</summary>
+        public void RunUntil(string command, string text, int seconds = 20)
+        {
+            var end = DateTime.UtcNow.AddSeconds(seconds);
+            for (var seen = ""; !seen.Contains(text); seen += Run(command))
+                Assert.True(DateTime.UtcNow < end, "timed out");
+        }
+
         public void Dispose() => Host.Dispose();
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -11,12 +10,7 @@ namespace ArkCalc.Tests
         // A fresh HOME brings the consent form up at start; Back would close it instead of the page.
         static void AnswerConsent(App app)
         {
-            var end = DateTime.UtcNow.AddSeconds(20);
-            while (!app.Run("show").Contains("dialog \"Consent\""))
-            {
-                Assert.True(DateTime.UtcNow < end, "no consent form");
-                Thread.Sleep(100);
-            }
+            app.RunUntil("show", "dialog \"Consent\"");
             app.Run("press negative");
         }
 

@@ -88,13 +88,7 @@ namespace ArkCalc.Tests
             content["apps/update/version.html"] = "2";
             using (var app = new App())
             {
-                string seen = "";
-                var end = DateTime.UtcNow.AddSeconds(20);
-                while (!seen.Contains("toast: no update found"))
-                {
-                    Assert.True(DateTime.UtcNow < end, "timed out");
-                    seen += app.Run("wait 0.1");
-                }
+                app.RunUntil("wait 0.1", "toast: no update found");
                 Assert.Contains("sp_string", app.Run("show"));
             }
             content["apps/update/version.html"] = "3";
