@@ -172,7 +172,7 @@ namespace ArkCalc
                 effectiveness = Math.Round(effectiveness, 2);
                 double bonusLevels = Math.Floor((level + 1) * 0.5 * effectiveness / 100d);
                 string narcotics = basetopor > 0d ? Math.Max(Math.Ceiling((seconds * -torporRate - totalTorpor) / (40d - torporRate * 8d)), 0d) + "-" + Math.Ceiling(seconds * -torporRate / (40d - torporRate * 8d)) : "0";
-                FindViewById<TextView>(2131231503).Text = string.Format(lang.AffinityCustomCalc, Math.Round(affinityNeeded, 1), Math.Round(supplied, 1))
+                FindViewById<TextView>(Resource.Id.textExtra).Text = string.Format(lang.AffinityCustomCalc, Math.Round(affinityNeeded, 1), Math.Round(supplied, 1))
                     + " \n" + lang.TotalTime + zeitdifferenz(seconds)
                     + " \n" + lang.Effectiveness + effectiveness + "% \n" + lang.LvLAfter + (level + 1) + " --> " + (level + 1 + bonusLevels)
                     + " \n" + narcotics + " " + lang.narcos;
@@ -215,14 +215,15 @@ namespace ArkCalc
             try
             {
                 string[] pics = { Mobile == "yes" ? image_food1_json_mobile : image_food1_json, image_food2_json, image_food3_json, image_food4_json, image_food5_json, image_food6_json, image_food7_json, image_food8_json };
-                int[] icons = { 2131231156, 2131231158, 2131231160, 2131231162, 2131231164, 2131231166, 2131231168, 2131231170 };
+                int[] icons = { Resource.Id.foodIcon1, Resource.Id.foodIcon2, Resource.Id.foodIcon3, Resource.Id.foodIcon4, Resource.Id.foodIcon5, Resource.Id.foodIcon6, Resource.Id.foodIcon7, Resource.Id.foodIcon8 };
                 int[] costPics = { Resource.Id.foodimage, Resource.Id.foodimage2, Resource.Id.foodimage3, Resource.Id.foodimage4, Resource.Id.foodimage5, Resource.Id.foodimage6, Resource.Id.foodimage7, Resource.Id.foodimage8 };
                 RequestOptions requestOptions = new RequestOptions();
                 requestOptions.DontAnimate_T();
                 for (int i = 0; i < 8; i++)
                 {
-                    Glide.With(this).Load("https://content.example/apps/custompics/assets/" + pics[i]).Apply(requestOptions).Into(FindViewById<ImageView>(icons[i]));
-                    Glide.With(this).Load("https://content.example/apps/custompics/assets/" + pics[i]).Apply(requestOptions).Into(FindViewById<ImageView>(costPics[i]));
+                    string url = "https://content.example/apps/custompics/assets/" + pics[i];
+                    Glide.With(this).Load(url).Apply(requestOptions).Into(FindViewById<ImageView>(icons[i]));
+                    Glide.With(this).Load(url).Apply(requestOptions).Into(FindViewById<ImageView>(costPics[i]));
                 }
                 // One stack per tap; a creature without stack sizes adds one item.
                 JObject jsonr = (JObject)jsondinodata[dinoname.Remove(0, 17)];
