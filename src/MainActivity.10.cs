@@ -482,16 +482,16 @@ namespace ArkCalc
 
                     if (isNonPersonalizedAds == true)
                     {
-                        // Personalization and restricted data processing are switched together
-                        // here, both off or both on, following isNonPersonalizedAds.
+                        // Restricted data processing is on exactly when personalization is off,
+                        // following isNonPersonalizedAds.
                         CrossMTAdmob.Current.UserPersonalizedAds = false;
-                        CrossMTAdmob.Current.UseRestrictedDataProcessing = false;
+                        CrossMTAdmob.Current.UseRestrictedDataProcessing = true;
                         CrossMTAdmob.Current.LoadInterstitial("ADMOB_INTERSTITIAL_AD_UNIT_ID");
                     }
                     else
                     {
                         CrossMTAdmob.Current.UserPersonalizedAds = true;
-                        CrossMTAdmob.Current.UseRestrictedDataProcessing = true;
+                        CrossMTAdmob.Current.UseRestrictedDataProcessing = false;
                         CrossMTAdmob.Current.LoadInterstitial("ADMOB_INTERSTITIAL_AD_UNIT_ID");
                     }
                 }
@@ -822,7 +822,7 @@ namespace ArkCalc
 
             try
             {
-                var client = new WebClient();
+                using var client = new WebClient();
 
                 switch (messageofthedaylang)
                 {

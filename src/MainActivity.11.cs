@@ -137,9 +137,8 @@ namespace ArkCalc
             try
             {
                 var menuitem = e.MenuItem;
-                // Toggles the checked state so a menu item that was already checked becomes
-                // unchecked.
-                menuitem.SetChecked(!menuitem.IsChecked);
+                // The picked item is marked checked, also when its page is already shown.
+                menuitem.SetChecked(true);
 
                 switch (menuitem.ItemId)
                 {

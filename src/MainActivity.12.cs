@@ -196,6 +196,9 @@ namespace ArkCalc
                 }
                 catch (Exception e)
                 {
+                    // Removed first, so a failed version fetch in the same run does not leave it
+                    // subscribed twice.
+                    Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
                     Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
                     // On any download failure the version is reset to "1" and DeleteJsonFirst is
                     // set, so DinoarrayLocal ignores the possibly partial cache and reads the
@@ -233,6 +236,9 @@ namespace ArkCalc
             var VersionTextView = FindViewById<TextView>(Resource.Id.VersionText);
             int counter = 0;
             string DinoarrayVersionData = "1", dinoarray_txt = "", dinodata_txt = "", dinostatsdata_txt = "", DinoArray = "", DinoData = "", DinostatsData = "";
+            // A run that may read the cache falls back once to the bundled assets when a file
+            // fails to read or parse.
+            bool fromCache = DeleteJsonFirst == false;
             try
             {
                 //Dinoarray Offline
@@ -286,7 +292,7 @@ namespace ArkCalc
                 });
                 if (DevMode == true) { dinostatsdata_txt = "found"; }
             }
-            catch (Exception e) { DeleteJsonFirst = true; DinoarrayVersionData = "1"; DinoarrayVersion = DinoarrayVersionData; }
+            catch (Exception e) { DeleteJsonFirst = true; DinoarrayVersionData = "1"; DinoarrayVersion = DinoarrayVersionData; if (fromCache) { DinoarrayLocal(); return; } }
 
             if (DevMode == true)
             {
@@ -311,9 +317,9 @@ namespace ArkCalc
                     counter += 1;
                 }
             }
-            catch (Exception e) {}
-            // Busy-waits on a pool thread until the stats data is set; if the parse above failed
-            // and it stays null, this loop never ends.
+            catch (Exception e) { if (fromCache) { DeleteJsonFirst = true; DinoarrayVersion = "1"; DinoarrayLocal(); return; } }
+            // Waits on a pool thread until the stats data is set. A failed cache was replaced by
+            // the bundled assets above, so only a broken asset leaves it null.
             bool shouldWait = true;
             await Task.Run(() =>
             {
@@ -396,11 +402,12 @@ namespace ArkCalc
                         if (dino.ToString() == sorted.ToString())
                         {
                             // For each name its position in the sorted list becomes the slot for
-                            // its id, keeping ids paired with names. With duplicate names IndexOf
-                            // always returns the first match, so one id overwrites the other and a
-                            // slot stays null.
+                            // its id, keeping ids paired with names. A duplicate name takes the next
+                            // slot that is still free, and each id is placed once.
                             suche = Array.IndexOf(listA.ToArray(), dino);
+                            while (helperarray[suche] != null) { suche++; }
                             helperarray[suche] = dinolisteid[helfer];
+                            break;
                         }
                     }
                     helfer += 1;

@@ -839,7 +839,7 @@ namespace ArkCalc
         
             try
             {
-                WebClient WebclientCheck = new WebClient();
+                using WebClient WebclientCheck = new WebClient();
                 // Both pages are fetched in turn on one client. If either fails, SourceCode or
                 // Link may stay empty, and the check below then finds no update.
                 SourceCode = await WebclientCheck.DownloadStringTaskAsync("https://updates.example/apps/update/version.html");
@@ -919,7 +919,7 @@ namespace ArkCalc
         /// </summary>
         public async void ForceUpdate()
         {
-            WebClient WebClientUpdate = new WebClient();
+            using WebClient WebClientUpdate = new WebClient();
             string SourceUpdate="";
             int ForceUpdate = 0;
             try

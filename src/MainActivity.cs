@@ -550,6 +550,10 @@ namespace ArkCalc
             // base.OnDestroy runs before the banner is destroyed. Errors from the ad view are
             // ignored, so teardown always finishes.
             base.OnDestroy();
+            // The plugin is static, so the handlers attached in OnCreate are removed again.
+            MarcTron.Plugin.CrossMTAdmob.Current.OnInterstitialLoaded -= Current_OnInterstitialLoaded;
+            MarcTron.Plugin.CrossMTAdmob.Current.OnInterstitialOpened -= Current_OnInterstitialOpened;
+            MarcTron.Plugin.CrossMTAdmob.Current.OnInterstitialClosed -= Current_OnInterstitialClosed;
             try
             {
                 if (adView != null && !rightPlace)
@@ -588,7 +592,9 @@ namespace ArkCalc
                     searchableSpinner = FindViewById<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string);
                     searchableSpinner.SetItems(spinnerItems, DinoPosition, null);
                     // The selection handler is attached after SetItems. The initial SetItems
-                    // selection therefore happens before this subscription exists.
+                    // selection therefore happens before this subscription exists. It is removed
+                    // first, so a rebuild of the list does not attach it twice.
+                    searchableSpinner.ItemSelected -= spinner_ItemSelected;
                     searchableSpinner.ItemSelected += spinner_ItemSelected;
                     // The stored DinoPosition indexes the spinner items, and that item's Id then
                     // indexes dinolisteid. A saved position beyond either list throws here and
@@ -609,14 +615,18 @@ namespace ArkCalc
                 catch (Exception)
                 {
                     // If the restored position does not fit the current list, fall back to the
-                    // first entry. It is persisted unless otherSide is set, so the bad index is
-                    // not restored again on the next start.
+                    // first entry and build the list again from it. It is persisted unless
+                    // otherSide is set, so the bad index is not restored again on the next start.
+                    bool retry = DinoPosition != 0;
                     DinoPosition = 0;
                     if(!otherSide)
                     { 
                         saveset();
                     }
-                    //ignored
+                    if (retry)
+                    {
+                        Spinner();
+                    }
                 }
             }
         }

@@ -49,7 +49,6 @@ namespace Android.Views
     public interface IMenuItem
     {
         int ItemId { get; }
-        bool IsChecked { get; }
         IMenuItem SetChecked(bool @checked);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetTitle(Java.Lang.ICharSequence title);
@@ -79,13 +78,9 @@ namespace Android.Views
         }
 
         public int ItemId { get; }
-        public bool IsChecked { get; private set; }
 
-        public IMenuItem SetChecked(bool @checked)
-        {
-            IsChecked = @checked;
-            return this;
-        }
+        // the checked mark is not shown on the text screen
+        public IMenuItem SetChecked(bool @checked) => this;
 
         public IMenuItem SetVisible(bool visible)
         {

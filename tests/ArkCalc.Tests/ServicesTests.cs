@@ -1,5 +1,6 @@
 using Android.Views;
 using Android.Widget;
+using MarcTron.Plugin;
 using Plugin.InAppBilling;
 using Xunit;
 
@@ -51,6 +52,18 @@ namespace ArkCalc.Tests
             {
                 CrossInAppBilling.SetOwnedForTests();
             }
+        }
+
+        [Fact]
+        public void NonPersonalizedAdsRestrictDataProcessingAndPersonalizedOnesDoNot()
+        {
+            var ads = CrossMTAdmob.Current;
+            ads.UserPersonalizedAds = true;
+            ads.UseRestrictedDataProcessing = false;
+            using (var npa = App.WithSettings("{\"Showed\":true,\"NPA\":true}"))
+                npa.Until(() => !ads.UserPersonalizedAds && ads.UseRestrictedDataProcessing);
+            using var personalized = App.WithSettings("{\"Showed\":true,\"NPA\":false}");
+            personalized.Until(() => ads.UserPersonalizedAds && !ads.UseRestrictedDataProcessing);
         }
 
         [Fact]

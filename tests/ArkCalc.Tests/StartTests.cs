@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace ArkCalc.Tests
@@ -12,6 +13,21 @@ namespace ArkCalc.Tests
             Assert.Contains("screen: activity_main", screen);
             Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\" items Ankylo | Direwolf | Parasaur", screen);
             Assert.True(app.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
+        }
+
+        [Fact]
+        public void StartRecoversFromABrokenCacheAndASavedPositionPastTheList()
+        {
+            var home = Directory.CreateTempSubdirectory("acalc").FullName;
+            File.WriteAllText(Path.Combine(home, "Dinostatsdata.txt"), "{broken");
+            using (var app = new App(home))
+            {
+                app.Until(() => app.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
+                Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\" items Ankylo | Direwolf | Parasaur", app.Run("show"));
+            }
+            using var moved = App.WithSettings("{\"DinoPosition\":7,\"Showed\":true}");
+            moved.Until(() => moved.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
+            Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\"", moved.Run("show"));
         }
     }
 }
