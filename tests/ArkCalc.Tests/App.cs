@@ -21,12 +21,14 @@ namespace ArkCalc.Tests
             Host = Host.Start(typeof(MainActivity).Assembly);
         }
 
-        /// <summary>Starts on a settings file as an earlier run or version of the app left it.</summary>
-        public static App WithSettings(string json)
+        /// <summary>Starts on a settings file, and any cached data files, as an earlier run or version of the app left them.</summary>
+        public static App WithSettings(string json, params (string name, string text)[] files)
         {
             var home = Directory.CreateTempSubdirectory("acalc").FullName;
             Directory.CreateDirectory(Path.Combine(home, ".acalc", "shared_prefs"));
             File.WriteAllText(Path.Combine(home, ".acalc", "shared_prefs", "acalcsettings.json"), json);
+            foreach (var (name, text) in files)
+                File.WriteAllText(Path.Combine(home, name), text);
             return new App(home);
         }
 

@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 
 namespace ArkCalc.Tests
@@ -18,9 +17,7 @@ namespace ArkCalc.Tests
         [Fact]
         public void StartRecoversFromABrokenCacheAndASavedPositionPastTheList()
         {
-            var home = Directory.CreateTempSubdirectory("acalc").FullName;
-            File.WriteAllText(Path.Combine(home, "Dinostatsdata.txt"), "{broken");
-            using (var app = new App(home))
+            using (var app = App.WithSettings("{\"DeleteJson\":false,\"Showed\":true}", ("Dinostatsdata.txt", "{broken")))
             {
                 app.Until(() => app.View<SearchableSpinner.Droid.Controls.SpinnerSearch>(Resource.Id.sp_string).Enabled);
                 Assert.Contains("sp_string SpinnerSearch selected \"Ankylo\" items Ankylo | Direwolf | Parasaur", app.Run("show"));
