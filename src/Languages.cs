@@ -1067,7 +1067,7 @@ namespace ArkCalc
                             textViewArt = "categoria: Carnivoro";
                             if (DinoName == "Selected Dino is Direbear")
                             {
-                                textViewArt = "type: Omnivore";
+                                textViewArt = "categria: Omnivore";
                             };
                             break;
                         case "Aasfresser":
@@ -1444,7 +1444,7 @@ namespace ArkCalc
                             };
                             break;
                         case "Kackefresser":
-                            textViewArt = "Type Charogne";
+                            textViewArt = "typ: Padlinożerny";
                             break;
                         case "Anglergelfresser":
                             textViewArt = "typ: Mięsożerny";

@@ -344,11 +344,9 @@ namespace ArkCalc
                     string tvtem = "";
                     string na = "";
                     string nc = "";                    
-                    // Each kibble-for entry is matched against kibblefortrans with exactly one
-                    // leading space, so the split keeps its spaces on purpose. For example,
-                    // "A,\nB" becomes "A, B", which splits into "A" and " B". Only " B" can equal
-                    // " " + "B". Don't trim the entries unless the comparison at the inner loop
-                    // changes too.
+                    // Each kibble-for entry is trimmed and matched against kibblefortrans with
+                    // one leading space. For example, "A,\nB" becomes "A, B", which splits into
+                    // "A" and " B"; both are compared as " A" and " B".
                     string[] kibblefor = ((string)json1["textViewKibbleFor"]).Replace("\n", " ").Split(',');
                     List<string> kibblesplit = new List<string>(kibblefor.Length);
                     kibblesplit.AddRange(kibblefor);
@@ -358,18 +356,16 @@ namespace ArkCalc
                     foreach (var ki in kibblesplit)
                     {
 
-                        // Taken as written, apart from the newline replacement above, so stray
-                        // spaces in the JSON decide whether an entry matches.
-                        na = ki.ToString();
+                        // Trimmed and given the one leading space of the comparison below, so
+                        // the first entry and stray spaces in the JSON match as well.
+                        na = " " + ki.Trim();
 
                         // The loop does not stop at a match. It keeps scanning, and a later match
                         // for the same entry writes to the same slot again.
                         foreach (var kft in kibblefortrans)
                         {
 
-                            // The leading space mirrors the space a comma-separated entry keeps
-                            // after Split. An entry without that space, such as the first one in
-                            // the list, never equals nc.
+                            // The leading space mirrors the one given to na above.
                             nc = " " + kft.ToString();
 
                             if (na == nc)

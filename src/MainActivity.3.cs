@@ -19,12 +19,11 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_1);
             double food = 0;
 
-            // An empty box counts as 0 and is written back as "0" before adding, so the sum always
-            // starts from a number. Example: box "3" plus a stack of 5 shows "8".
-            if (multipleFood.Text != "")
+            // An empty box, or one that does not hold a whole number, counts as 0 and is written
+            // back as "0" before adding, so the sum always starts from a number. Example: box "3"
+            // plus a stack of 5 shows "8".
+            if (int.TryParse(multipleFood.Text, out _))
             {
-                // Text that is not a whole number makes Convert.ToInt32 throw here, and nothing in
-                // this method catches it.
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood1);
             }
             else
@@ -46,7 +45,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_2);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood2);
             }
@@ -66,7 +65,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_3);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood3);
             }
@@ -86,7 +85,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_4);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood4);
             }
@@ -106,7 +105,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_5);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood5);
             }
@@ -126,7 +125,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_6);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood6);
             }
@@ -146,7 +145,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_7);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood7);
             }
@@ -166,7 +165,7 @@ namespace ArkCalc
             EditText multipleFood = FindViewById<EditText>(Resource.Id.editText1_8);
             double food = 0;
 
-            if (multipleFood.Text != "")
+            if (int.TryParse(multipleFood.Text, out _))
             {
                 food = Convert.ToInt32(multipleFood.Text) + Convert.ToInt32(customfood8);
             }

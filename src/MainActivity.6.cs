@@ -164,10 +164,11 @@ namespace ArkCalc
                                     if (MixFlag2 || MixFlag3 || MixFlag4)
                                     {
                                         // Mixed case. The room left after this kind's own share is
-                                        // spread over the other kinds by their step sizes.
+                                        // split in three equal parts, one for each other kind, and
+                                        // each part is counted in that kind's step size.
                                         // Deduction marks that this kind's counter still has to be
                                         // decremented.
-                                        currenttorpor = newtoporgesvergleich - newtoporges - (suppliedtorpor * 5);
+                                        currenttorpor = (newtoporgesvergleich - newtoporges - (suppliedtorpor * 5)) / 3;
                                         suppliedtorpor2 = currenttorpor / 2.5;
                                         suppliedtorpor3 = currenttorpor / 5;
                                         suppliedtorpor4 = currenttorpor / 12.5;
@@ -260,7 +261,7 @@ namespace ArkCalc
                                 {
                                     if (MixFlag1 || MixFlag3 || MixFlag4)
                                     {
-                                        currenttorpor = newtoporgesvergleich - newtoporges - (suppliedtorpor2 * 2.5);
+                                        currenttorpor = (newtoporgesvergleich - newtoporges - (suppliedtorpor2 * 2.5)) / 3;
                                         suppliedtorpor = currenttorpor / 5;
                                         suppliedtorpor3 = currenttorpor / 5;
                                         suppliedtorpor4 = currenttorpor / 12.5;
@@ -341,7 +342,7 @@ namespace ArkCalc
                                 {
                                     if (MixFlag1 || MixFlag2 || MixFlag4)
                                     {
-                                        currenttorpor = newtoporgesvergleich - newtoporges - (suppliedtorpor3 * 5);
+                                        currenttorpor = (newtoporgesvergleich - newtoporges - (suppliedtorpor3 * 5)) / 3;
                                         suppliedtorpor = currenttorpor / 5;
                                         suppliedtorpor2 = currenttorpor / 2.5;
                                         suppliedtorpor4 = currenttorpor / 12.5;
@@ -423,7 +424,7 @@ namespace ArkCalc
                                 {
                                     if (MixFlag1 || MixFlag2 || MixFlag3)
                                     {
-                                        currenttorpor = newtoporgesvergleich - newtoporges - (suppliedtorpor4 * 12.5);
+                                        currenttorpor = (newtoporgesvergleich - newtoporges - (suppliedtorpor4 * 12.5)) / 3;
                                         suppliedtorpor = currenttorpor / 5;
                                         suppliedtorpor2 = currenttorpor / 2.5;
                                         suppliedtorpor3 = currenttorpor / 5;
@@ -659,15 +660,12 @@ namespace ArkCalc
                 {
                     try
                     {
-                        // A new player is created on every tick while the alarm is armed, and the
-                        // earlier one is not released here.
-                        _player = MediaPlayer.Create(this, Resource.Raw.alarm);
-
                         // The alarm fires when the formatted lead time equals the formatted buffer
                         // text. Because the match is on the formatted strings, it only sounds on
-                        // the tick where they are identical.
+                        // the tick where they are identical, and only then is a player created.
                         if (zeitdifferenz(AlarmNarco) == torporbuffertimer)
                         {
+                            _player = MediaPlayer.Create(this, Resource.Raw.alarm);
                             _player.Start();
                         }
                     }
@@ -809,12 +807,11 @@ namespace ArkCalc
                 {
                     try
                     {
-                        _player = MediaPlayer.Create(this, Resource.Raw.alarm);
-
                         // The match is on strings, the same as the sleep alarm, so the alarm only
                         // sounds on the tick where the formatted times are equal.
                         if (zeitdifferenz(AlarmStarve) ==  textViewStarvedInValue.Text)
                         {
+                            _player = MediaPlayer.Create(this, Resource.Raw.alarm);
                             _player.Start();
                         }
                     }

@@ -130,11 +130,10 @@ namespace ArkCalc
 				}
 				// Empty or zero falls back to 1, so the divisions further down never divide by
 				// zero; hatchmultisave only takes a value that parsed and was non-zero.
-				if (editHatchmulti.Text != "" && (Convert.ToDouble(editHatchmulti.Text, CultureInfo.InvariantCulture) != 0))
+				if (editHatchmulti.Text != "" && (Convert.ToDouble(editHatchmulti.Text.Replace(",", "."), CultureInfo.InvariantCulture) != 0))
 				{
-					// Parsed with the invariant culture, so "2.5" gives 2.5 and a comma decimal
-					// such as "2,5" does not parse as 2.5.
-					hatchmulti = Convert.ToDouble(editHatchmulti.Text, CultureInfo.InvariantCulture);
+					// A comma is read as the decimal point, so "2.5" and "2,5" both give 2.5.
+					hatchmulti = Convert.ToDouble(editHatchmulti.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 					hatchmultisave = hatchmulti;
 				}
 				else
@@ -154,9 +153,9 @@ namespace ArkCalc
 					maturemulti = 1;
 					editMaturmulti.Text = "1";
 				}
-				if (editMaturmulti.Text != "" && (Convert.ToDouble(editMaturmulti.Text, CultureInfo.InvariantCulture) != 0))
+				if (editMaturmulti.Text != "" && (Convert.ToDouble(editMaturmulti.Text.Replace(",", "."), CultureInfo.InvariantCulture) != 0))
 				{
-					maturemulti = Convert.ToDouble(editMaturmulti.Text, CultureInfo.InvariantCulture);
+					maturemulti = Convert.ToDouble(editMaturmulti.Text.Replace(",", "."), CultureInfo.InvariantCulture);
 					maturemultisave = maturemulti;
 				}
 				else

@@ -195,7 +195,7 @@ namespace ArkCalc
                     // Points = (value - base) / per-level gain, rounded. Example: value 550, base
                     // 400, gain 40 gives 3.75, which rounds to 4 points. Math.Round rounds halves
                     // to even, so 2.5 gives 2.
-                    Healthneed = Math.Round((Convert.ToDouble(lookerhealthStats.Text, System.Globalization.CultureInfo.InvariantCulture) - HealthBase) / HealthPerLVL, 0);
+                    Healthneed = Math.Round((Convert.ToDouble(lookerhealthStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - HealthBase) / HealthPerLVL, 0);
                     // Share of all level-up points. Example: level 21 means 20 points, and 4 of 20
                     // is 20%.
                     ProcentsHealthNeed = Math.Round((double)(Healthneed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
@@ -209,7 +209,7 @@ namespace ArkCalc
                     else if (ProcentsHealthNeed >= 17)
                         dinoiconStatsHealth.SetColorFilter(Color.Green);
 
-                    StaminaNeed = Math.Round((Convert.ToDouble(lookerstaminaStats.Text, System.Globalization.CultureInfo.InvariantCulture) - StaminaBase) / StaminaPerLVL, 0);
+                    StaminaNeed = Math.Round((Convert.ToDouble(lookerstaminaStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - StaminaBase) / StaminaPerLVL, 0);
                     ProcentsStaminaNeed = Math.Round((double)(StaminaNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededstamina.Text = StaminaNeed.ToString() + " pts (" + ProcentsStaminaNeed.ToString() + "%)";
                     if (ProcentsStaminaNeed <= 12)
@@ -223,7 +223,7 @@ namespace ArkCalc
                     // of the remainder below.
                     if (OxygenBase != 0)
                     {
-                        OxygenNeed = Math.Round((Convert.ToDouble(lookeroxygenStats.Text, System.Globalization.CultureInfo.InvariantCulture) - OxygenBase) / OxygenPerLVL, 0);
+                        OxygenNeed = Math.Round((Convert.ToDouble(lookeroxygenStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - OxygenBase) / OxygenPerLVL, 0);
                         ProcentsO2Need = Math.Round((double)(OxygenNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                         pointsneededoxygen.Text = OxygenNeed.ToString() + " pts (" + ProcentsO2Need.ToString() + "%)";
                         Oxtablerow.Visibility = ViewStates.Visible;
@@ -242,7 +242,7 @@ namespace ArkCalc
                         Oxtablerow.Visibility = ViewStates.Gone;
                     }
 
-                    FoodNeed = Math.Round((Convert.ToDouble(lookerfoodStats.Text, System.Globalization.CultureInfo.InvariantCulture) - FoodBase) / FoodPerLVL, 0);
+                    FoodNeed = Math.Round((Convert.ToDouble(lookerfoodStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - FoodBase) / FoodPerLVL, 0);
                     ProcentsFoodNeed = Math.Round((double)(FoodNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededfood.Text = FoodNeed.ToString() + " pts (" + ProcentsFoodNeed.ToString() + "%)";
                     if (ProcentsFoodNeed <= 12)
@@ -252,7 +252,7 @@ namespace ArkCalc
                     else if (ProcentsFoodNeed >= 17)
                         dinoiconStatsFood.SetColorFilter(Color.Green);
 
-                    WeightNeed = Math.Round((Convert.ToDouble(lookerweightStats.Text, System.Globalization.CultureInfo.InvariantCulture) - WeightBase) / WeightPerLVL, 0);
+                    WeightNeed = Math.Round((Convert.ToDouble(lookerweightStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - WeightBase) / WeightPerLVL, 0);
                     ProcentsWeightNeed = Math.Round((double)(WeightNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededweight.Text = WeightNeed.ToString() + " pts (" + ProcentsWeightNeed.ToString() + "%)";
                     if (ProcentsWeightNeed <= 12)
@@ -262,7 +262,7 @@ namespace ArkCalc
                     else if (ProcentsWeightNeed >= 17)
                         dinoiconStatsWeight.SetColorFilter(Color.Green);
 
-                    MeleeNeed = Math.Round((Convert.ToDouble(lookermeleeStats.Text, System.Globalization.CultureInfo.InvariantCulture) - MeleeBase) / MeleePerLVL, 0);
+                    MeleeNeed = Math.Round((Convert.ToDouble(lookermeleeStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - MeleeBase) / MeleePerLVL, 0);
                     ProcentsMeleeNeed = Math.Round((double)(MeleeNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
                     pointsneededmelee.Text = MeleeNeed.ToString() + " pts (" + ProcentsMeleeNeed.ToString() + "%)";
                     if (ProcentsMeleeNeed <= 12)
@@ -622,11 +622,16 @@ namespace ArkCalc
                 localWebView4.ClearCache(true);
                 localWebView4.Settings.SetSupportZoom(true);
                 // These two chart entries get close default zoom and zoom controls. Other pages
-                // only get zoom support.
+                // only get zoom support, so the shared view is set back for them.
                 if (toggleString == "KibbleChart-Old" || toggleString == "Taming-Kibble-Chart")
                 {
                     localWebView4.Settings.DefaultZoom = WebSettings.ZoomDensity.Close;
                     localWebView4.Settings.BuiltInZoomControls = true;
+                }
+                else
+                {
+                    localWebView4.Settings.DefaultZoom = WebSettings.ZoomDensity.Medium;
+                    localWebView4.Settings.BuiltInZoomControls = false;
                 }
                 // Initial scale 1 together with overview mode and a wide viewport makes the page
                 // fit the view width.

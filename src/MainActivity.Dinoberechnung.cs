@@ -196,13 +196,13 @@ namespace ArkCalc
             }
             try
             {
-                // Parsing uses the invariant culture, so "." is the decimal separator regardless
-                // of device locale.
-                if (textTamingMulti.Text != "" && Convert.ToDouble(textTamingMulti.Text, CultureInfo.InvariantCulture) != 0d)
+                // Parsing uses the invariant culture with a comma read as ".", so "." and "," are
+                // both the decimal separator regardless of device locale.
+                if (textTamingMulti.Text != "" && Convert.ToDouble(textTamingMulti.Text.Replace(",", "."), CultureInfo.InvariantCulture) != 0d)
                 {
                     // The taming multiplier includes the singleplayer and Evo multipliers; the
                     // food rate multiplier below does not.
-                    tamingMulti = Convert.ToDouble(textTamingMulti.Text, CultureInfo.InvariantCulture) * SingleplayerMulti * EvoTamingMulti;
+                    tamingMulti = Convert.ToDouble(textTamingMulti.Text.Replace(",", "."), CultureInfo.InvariantCulture) * SingleplayerMulti * EvoTamingMulti;
                 }
                 else
                 {
@@ -222,9 +222,9 @@ namespace ArkCalc
             }
             try
             {
-                if (textFoodRateMulti.Text != "" && Convert.ToDouble(textFoodRateMulti.Text, CultureInfo.InvariantCulture) != 0d)
+                if (textFoodRateMulti.Text != "" && Convert.ToDouble(textFoodRateMulti.Text.Replace(",", "."), CultureInfo.InvariantCulture) != 0d)
                 {
-                    foodRateMulti = Convert.ToDouble(textFoodRateMulti.Text, CultureInfo.InvariantCulture);
+                    foodRateMulti = Convert.ToDouble(textFoodRateMulti.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                     // foodratemultisave is updated only from valid non-zero input, not when the
                     // field falls back to 1.
                     foodratemultisave = foodRateMulti;

@@ -34,6 +34,7 @@ namespace Android.Webkit
         public sealed class ZoomDensity : Java.Lang.Object
         {
             public static ZoomDensity Far { get; } = new ZoomDensity();
+            public static ZoomDensity Medium { get; } = new ZoomDensity();
             public static ZoomDensity Close { get; } = new ZoomDensity();
         }
     }

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace ArkCalc.Tests
@@ -37,6 +40,16 @@ namespace ArkCalc.Tests
         }
 
         [Fact]
+        public void KibbleForLabelNamesEveryCreatureOfACommaList()
+        {
+            var data = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "Dinodata.json")));
+            data["Parasaur"]["textViewKibbleFor"] = "Ankylo, Direwolf";
+            using var app = App.WithSettings("{\"DeleteJson\":false,\"Showed\":true}", ("Dinodata.txt", data.ToString()));
+            app.Run("pick sp_string Direwolf", "pick sp_string Parasaur");
+            Assert.Equal("for: \nAnkylo, Direwolf", app.Text(Resource.Id.textViewKibbleFor));
+        }
+
+        [Fact]
         public void NewLevelOrTamingMultiplierRecalculates()
         {
             using var app = Parasaur100();
@@ -45,6 +58,8 @@ namespace ArkCalc.Tests
             Assert.Equal("XP for Killing: 177", app.Text(Resource.Id.xptextview));
             app.Run("tap btnTamingSettings", "type tamingenter 2");
             Assert.Equal("9", app.Text(Resource.Id.editFood1));
+            app.Run("type tamingenter 1,5");
+            Assert.Equal("12", app.Text(Resource.Id.editFood1));
         }
 
         [Fact]
@@ -55,6 +70,11 @@ namespace ArkCalc.Tests
             Assert.Contains("foodIcon2 ImageView image https://content.example/apps/custompics/assets/Mejoberry.png background foodselected", screen);
             Assert.StartsWith("Total food: 6000 /", app.Text(Resource.Id.textFoodSummary));
             Assert.Equal("355-374", app.Text(Resource.Id.editNarcotics));
+
+            // A box that does not hold a whole number counts as 0.
+            Assert.DoesNotContain("error:", app.Run("type editText1_1 2.5", "tap btnAddFood1"));
+            Assert.Equal("100", app.Text(Resource.Id.editText1_1));
+            app.Run("type editText1_1 0");
 
             app.Run("tap CustomCheckBox", "type Strom1EditText 10", "tap btnAddFood2");
             // A tap adds one stack from the creature's data: 10 kibble and 100 berries,

@@ -58,6 +58,9 @@ namespace ArkCalc.Tests
             // Unspent points: up to 8 % Green, 9-19 % Orange, from 20 % OrangeRed.
             app.Run("type lookerweightStats 280", "type lookermeleeStats 100");
             Assert.Equal("6 pts (20%)", app.Text(Resource.Id.pointsneededgesagt));
+            // A comma is the decimal point: 400,4 is 400.4, still 5 points.
+            app.Run("type lookerhealthStats 400,4");
+            Assert.Equal("5 pts (17%)", app.Text(Resource.Id.pointsneededhealth));
             Assert.Contains("pointsIcon ImageView tint OrangeRed", app.Run("show"));
         }
 

@@ -54,6 +54,37 @@ namespace ArkCalc.Tests
         }
 
         [Fact]
+        public void DosesOfAllKindsPastTheMaximumShareTheRoomThatIsLeft()
+        {
+            using var app = Direwolf();
+            app.Run("type editTextCurrentTorpor 3700", "tap btnTimerStart", "type editTextGiveNacro 1");
+            app.Until(() => app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text != "3700");
+            // One dose of each kind between two ticks: 7.5, 80 and 25 torpor queued, then 40 with no box.
+            var given = app.Host.OnUi(() =>
+            {
+                foreach (var box in new[] { Resource.Id.checkBoxNarcotic, Resource.Id.checkBoxBioToxin, Resource.Id.checkBoxAscerbic, 0 })
+                {
+                    if (box != 0) app.Activity.FindViewById<Android.Widget.CheckBox>(box).Checked = true;
+                    app.Activity.btnGiveNacroClick(null);
+                    if (box != 0) app.Activity.FindViewById<Android.Widget.CheckBox>(box).Checked = false;
+                }
+                return app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text;
+            });
+            string torpor = given, buffer = null;
+            app.Until(() =>
+            {
+                torpor = app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text;
+                buffer = app.Activity.FindViewById<Android.Widget.TextView>(Resource.Id.textViewBufferTimer).Text;
+                return torpor != given;
+            });
+            // The first step (5) leaves room up to 3817 beyond its own 8 steps of 5; a third of it goes to each
+            // other kind in its steps of 2.5, 5 and 12.5. The buffer is those steps plus 3817 / 2.656 s.
+            double room = (3817 - double.Parse(torpor) - 40) / 3;
+            double expected = 8 + room / 2.5 + room / 5 + room / 12.5 + 3817 / 2.656;
+            Assert.InRange(TimeSpan.Parse(buffer.Substring("Buffer: ".Length)).TotalSeconds, expected - 2, expected + 2);
+        }
+
+        [Fact]
         public void TorporRunningOutWakesTheCreatureAndRefillsTheSection()
         {
             using var app = Direwolf();
