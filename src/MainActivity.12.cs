@@ -351,10 +351,10 @@ namespace ArkCalc
             try
             {
                 //Dinoarray Offline
-                if (File.Exists(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "Dinoarray.txt")))
+                if (File.Exists(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "Dinoarray.txt")) && DeleteJsonFirst == false)
                 {
-                    // Unlike DinoarrayLocal this ignores DeleteJsonFirst and uses whatever cache
-                    // file exists.
+                    // Like DinoarrayLocal this skips a cache that DeleteJsonFirst marks as broken
+                    // or partial, and reads the bundled assets instead.
                     DinoArray = await File.ReadAllTextAsync(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "Dinoarray.txt"));
                 }
                 else
