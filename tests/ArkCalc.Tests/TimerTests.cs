@@ -58,23 +58,23 @@ namespace ArkCalc.Tests
         {
             using var app = Direwolf();
             app.Run("type editTextCurrentTorpor 3700", "tap btnTimerStart", "type editTextGiveNacro 1");
-            app.Until(() => app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text != "3700");
+            app.Until(() => app.Text(Resource.Id.editTextCurrentTorpor) != "3700");
             // One dose of each kind between two ticks: 7.5, 80 and 25 torpor queued, then 40 with no box.
             var given = app.Host.OnUi(() =>
             {
                 foreach (var box in new[] { Resource.Id.checkBoxNarcotic, Resource.Id.checkBoxBioToxin, Resource.Id.checkBoxAscerbic, 0 })
                 {
-                    if (box != 0) app.Activity.FindViewById<Android.Widget.CheckBox>(box).Checked = true;
+                    if (box != 0) app.View<Android.Widget.CheckBox>(box).Checked = true;
                     app.Activity.btnGiveNacroClick(null);
-                    if (box != 0) app.Activity.FindViewById<Android.Widget.CheckBox>(box).Checked = false;
+                    if (box != 0) app.View<Android.Widget.CheckBox>(box).Checked = false;
                 }
-                return app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text;
+                return app.Text(Resource.Id.editTextCurrentTorpor);
             });
             string torpor = given, buffer = null;
             app.Until(() =>
             {
-                torpor = app.Activity.FindViewById<Android.Widget.EditText>(Resource.Id.editTextCurrentTorpor).Text;
-                buffer = app.Activity.FindViewById<Android.Widget.TextView>(Resource.Id.textViewBufferTimer).Text;
+                torpor = app.Text(Resource.Id.editTextCurrentTorpor);
+                buffer = app.Text(Resource.Id.textViewBufferTimer);
                 return torpor != given;
             });
             // The first step (5) leaves room up to 3817 beyond its own 8 steps of 5; a third of it goes to each
