@@ -13,18 +13,18 @@ namespace ArkCalc
     {
         private void Dinoberechnung(double foodrate, double baseaffinity, double affinityperlevel, double basetopor, double basetoporrate, double toporperlevel, string Kibblename, double ineffectbyaff, double projectiledamage, double food1, double food4, double food6, double food1Aff, double food4Aff, double food6Aff, double nonviolenttamemulti, double nonviolentfoodmulti, string Art, double food5, double food5Aff, double food7, double food7Aff, double food8, double food8Aff, double food2, double food2Aff, double food3, double food3Aff)
         {
-            ImageView foodImage1 = FindViewById<ImageView>(2131231156);
-            ImageView foodImage2 = FindViewById<ImageView>(2131231158);
-            ImageView foodImage3 = FindViewById<ImageView>(2131231160);
-            ImageView foodImage4 = FindViewById<ImageView>(2131231162);
-            ImageView foodImage5 = FindViewById<ImageView>(2131231164);
-            ImageView foodImage6 = FindViewById<ImageView>(2131231166);
-            ImageView foodImage7 = FindViewById<ImageView>(2131231168);
-            ImageView foodImage8 = FindViewById<ImageView>(2131231170);
-            TextView textViewArt = FindViewById<TextView>(2131231512);
-            CheckBox checkBoxSingleplayer = FindViewById<CheckBox>(2131230887);
-            CheckBox checkBoxAffinity = FindViewById<CheckBox>(2131230882);
-            TextView textViewElixir = FindViewById<TextView>(2131231551);
+            ImageView foodImage1 = FindViewById<ImageView>(Resource.Id.foodIcon1);
+            ImageView foodImage2 = FindViewById<ImageView>(Resource.Id.foodIcon2);
+            ImageView foodImage3 = FindViewById<ImageView>(Resource.Id.foodIcon3);
+            ImageView foodImage4 = FindViewById<ImageView>(Resource.Id.foodIcon4);
+            ImageView foodImage5 = FindViewById<ImageView>(Resource.Id.foodIcon5);
+            ImageView foodImage6 = FindViewById<ImageView>(Resource.Id.foodIcon6);
+            ImageView foodImage7 = FindViewById<ImageView>(Resource.Id.foodIcon7);
+            ImageView foodImage8 = FindViewById<ImageView>(Resource.Id.foodIcon8);
+            TextView textViewArt = FindViewById<TextView>(Resource.Id.textViewArt);
+            CheckBox checkBoxSingleplayer = FindViewById<CheckBox>(Resource.Id.checkBoxSinglePlayer);
+            CheckBox checkBoxAffinity = FindViewById<CheckBox>(Resource.Id.checkBoxAffinityboost);
+            TextView textViewElixir = FindViewById<TextView>(Resource.Id.textViewBuffer);
 
             // lang.Art is set before Languages_switch so the switched texts reflect the current
             // creature.
@@ -75,38 +75,38 @@ namespace ArkCalc
                 Dinofood_json_pic();
             }
 
-            EditText editFood1 = FindViewById<EditText>(2131231699);
-            EditText editFood2 = FindViewById<EditText>(2131231703);
-            EditText editFood3 = FindViewById<EditText>(2131231707);
-            EditText editNarcotics = FindViewById<EditText>(2131230958);
-            TextView textFood1Time = FindViewById<TextView>(2131231702);
-            TextView textFood2Time = FindViewById<TextView>(2131231706);
-            TextView textFood3Time = FindViewById<TextView>(2131231710);
-            TextView textLevel = FindViewById<TextView>(2131230955);
-            TextView textNarcoberries = FindViewById<TextView>(2131231006);
-            TextView textBioToxin = FindViewById<TextView>(2131231001);
-            TextView textAscerbic = FindViewById<TextView>(2131231000);
-            EditText editFood4 = FindViewById<EditText>(2131231711);
-            TextView textFood4Time = FindViewById<TextView>(2131231714);
-            EditText editFood5 = FindViewById<EditText>(2131231715);
-            TextView textFood5Time = FindViewById<TextView>(2131231718);
-            EditText editFood6 = FindViewById<EditText>(2131231719);
-            TextView textFood6Time = FindViewById<TextView>(2131231722);
-            TextView textFood7Time = FindViewById<TextView>(2131231726);
-            TextView textFood8Time = FindViewById<TextView>(2131231730);
-            TextView textFood7Count = FindViewById<TextView>(2131231723);
-            TextView textFood8Count = FindViewById<TextView>(2131231727);
-            TextView textFavorsFood = FindViewById<TextView>(2131231513);
-            TextView textEffectiveness = FindViewById<TextView>(2131231514);
-            TextView textTorpor = FindViewById<TextView>(2131231501);
-            TextView textExtra = FindViewById<TextView>(2131231503);
-            EditText editTotalTorpor = FindViewById<EditText>(2131230974);
-            TextView textBuffer = FindViewById<TextView>(2131231552);
-            TextView textMaxNarcos = FindViewById<TextView>(2131231607);
-            EditText editNarcosCount = FindViewById<EditText>(2131230980);
-            NumberProgressBar progressTorpor = FindViewById<NumberProgressBar>(2131231345);
-            NumberProgressBar progressStarve = FindViewById<NumberProgressBar>(2131231346);
-            TextView textTotalFood = FindViewById<TextView>(2131231636);
+            EditText editFood1 = FindViewById<EditText>(Resource.Id.editFood1);
+            EditText editFood2 = FindViewById<EditText>(Resource.Id.editFood2);
+            EditText editFood3 = FindViewById<EditText>(Resource.Id.editFood3);
+            EditText editNarcotics = FindViewById<EditText>(Resource.Id.editNarcotics);
+            TextView textFood1Time = FindViewById<TextView>(Resource.Id.textFood1Time);
+            TextView textFood2Time = FindViewById<TextView>(Resource.Id.textFood2Time);
+            TextView textFood3Time = FindViewById<TextView>(Resource.Id.textFood3Time);
+            TextView textLevel = FindViewById<TextView>(Resource.Id.lvlenter);
+            TextView textNarcoberries = FindViewById<TextView>(Resource.Id.textNarcoberries);
+            TextView textBioToxin = FindViewById<TextView>(Resource.Id.textBioToxin);
+            TextView textAscerbic = FindViewById<TextView>(Resource.Id.textAscerbic);
+            EditText editFood4 = FindViewById<EditText>(Resource.Id.editFood4);
+            TextView textFood4Time = FindViewById<TextView>(Resource.Id.textFood4Time);
+            EditText editFood5 = FindViewById<EditText>(Resource.Id.editFood5);
+            TextView textFood5Time = FindViewById<TextView>(Resource.Id.textFood5Time);
+            EditText editFood6 = FindViewById<EditText>(Resource.Id.editFood6);
+            TextView textFood6Time = FindViewById<TextView>(Resource.Id.textFood6Time);
+            TextView textFood7Time = FindViewById<TextView>(Resource.Id.textFood7Time);
+            TextView textFood8Time = FindViewById<TextView>(Resource.Id.textFood8Time);
+            TextView textFood7Count = FindViewById<TextView>(Resource.Id.textFood7Count);
+            TextView textFood8Count = FindViewById<TextView>(Resource.Id.textFood8Count);
+            TextView textFavorsFood = FindViewById<TextView>(Resource.Id.textFavorsFood);
+            TextView textEffectiveness = FindViewById<TextView>(Resource.Id.textEffectiveness);
+            TextView textTorpor = FindViewById<TextView>(Resource.Id.textTorpor);
+            TextView textExtra = FindViewById<TextView>(Resource.Id.textExtra);
+            EditText editTotalTorpor = FindViewById<EditText>(Resource.Id.editTextCurrentTorpor);
+            TextView textBuffer = FindViewById<TextView>(Resource.Id.textViewBufferTimer);
+            TextView textMaxNarcos = FindViewById<TextView>(Resource.Id.textViewNarcoGiveMax);
+            EditText editNarcosCount = FindViewById<EditText>(Resource.Id.editTextGiveNacro);
+            NumberProgressBar progressTorpor = FindViewById<NumberProgressBar>(Resource.Id.progressBarNarco);
+            NumberProgressBar progressStarve = FindViewById<NumberProgressBar>(Resource.Id.progressBarStarve);
+            TextView textTotalFood = FindViewById<TextView>(Resource.Id.textViewTargetFoodValue);
 
             textFavorsFood.Text = "";
             textEffectiveness.Text = "";
@@ -184,8 +184,8 @@ namespace ArkCalc
             double effectiveness = 100d;
             double bonusLevels = 0d;
 
-            TextView textTamingMulti = FindViewById<TextView>(2131230956);
-            TextView textFoodRateMulti = FindViewById<TextView>(2131230957);
+            TextView textTamingMulti = FindViewById<TextView>(Resource.Id.tamingenter);
+            TextView textFoodRateMulti = FindViewById<TextView>(Resource.Id.foodrateenter);
             double tamingMulti = 1d;
             double foodRateMulti = 1d;
 
@@ -565,14 +565,14 @@ namespace ArkCalc
                 textFood6Time.Text = "00:00:01";
             }
 
-            LinearLayout layoutFood1 = FindViewById<LinearLayout>(2131231047);
-            LinearLayout layoutFood2 = FindViewById<LinearLayout>(2131231048);
-            LinearLayout layoutFood3 = FindViewById<LinearLayout>(2131231049);
-            LinearLayout layoutFood4 = FindViewById<LinearLayout>(2131231050);
-            LinearLayout layoutFood5 = FindViewById<LinearLayout>(2131231051);
-            LinearLayout layoutFood6 = FindViewById<LinearLayout>(2131231052);
-            LinearLayout layoutFood7 = FindViewById<LinearLayout>(2131231053);
-            LinearLayout layoutFood8 = FindViewById<LinearLayout>(2131231054);
+            LinearLayout layoutFood1 = FindViewById<LinearLayout>(Resource.Id.layoutFood1);
+            LinearLayout layoutFood2 = FindViewById<LinearLayout>(Resource.Id.layoutFood2);
+            LinearLayout layoutFood3 = FindViewById<LinearLayout>(Resource.Id.layoutFood3);
+            LinearLayout layoutFood4 = FindViewById<LinearLayout>(Resource.Id.layoutFood4);
+            LinearLayout layoutFood5 = FindViewById<LinearLayout>(Resource.Id.layoutFood5);
+            LinearLayout layoutFood6 = FindViewById<LinearLayout>(Resource.Id.layoutFood6);
+            LinearLayout layoutFood7 = FindViewById<LinearLayout>(Resource.Id.layoutFood7);
+            LinearLayout layoutFood8 = FindViewById<LinearLayout>(Resource.Id.layoutFood8);
 
             layoutFood1.Visibility = textFood1Time.Text == "00:00:00" ? ViewStates.Gone : ViewStates.Visible;
             // Rows are hidden by comparing the text zeitdifferenz produced with "00:00:00". This
@@ -585,20 +585,20 @@ namespace ArkCalc
             layoutFood7.Visibility = textFood7Time.Text == "00:00:00" ? ViewStates.Gone : ViewStates.Visible;
             layoutFood8.Visibility = textFood8Time.Text == "00:00:00" ? ViewStates.Gone : ViewStates.Visible;
 
-            // foodtop selects the favoured food: its image gets resource 2131165398 and every
-            // other image gets 2131165399. Only that food drives effectiveness, bonus levels and
+            // foodtop selects the favoured food: its image gets the foodselected background and every
+            // other image gets foodunselected. Only that food drives effectiveness, bonus levels and
             // narcotic ranges.
             switch (foodtop)
             {
                 case 1:
-                    foodImage1.SetBackgroundResource(2131165398);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food1Count; n++)
                     {
                         // Each item eaten lowers effectiveness by an amount proportional to the
@@ -629,14 +629,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food1Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 2:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165398);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food2Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food2Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -653,14 +653,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food2Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 3:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165398);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food3Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food3Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -677,14 +677,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food3Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 4:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165398);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food4Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food4Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -701,14 +701,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food4Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 5:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165398);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food5Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food5Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -725,14 +725,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food5Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 6:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165398);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food6Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food6Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -749,14 +749,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food6Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 7:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165398);
-                    foodImage8.SetBackgroundResource(2131165399);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodunselected);
                     for (int n = 0; n < food7Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food7Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -773,14 +773,14 @@ namespace ArkCalc
                     ascerbicMin = Math.Max(Math.Ceiling((food7Seconds * -torporRate - totalTorpor) / (25d - torporRate * 2d)), 0d);
                     break;
                 case 8:
-                    foodImage1.SetBackgroundResource(2131165399);
-                    foodImage2.SetBackgroundResource(2131165399);
-                    foodImage4.SetBackgroundResource(2131165399);
-                    foodImage3.SetBackgroundResource(2131165399);
-                    foodImage5.SetBackgroundResource(2131165399);
-                    foodImage6.SetBackgroundResource(2131165399);
-                    foodImage7.SetBackgroundResource(2131165399);
-                    foodImage8.SetBackgroundResource(2131165398);
+                    foodImage1.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage2.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage4.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage3.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage5.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage6.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage7.SetBackgroundResource(Resource.Drawable.foodunselected);
+                    foodImage8.SetBackgroundResource(Resource.Drawable.foodselected);
                     for (int n = 0; n < food8Count; n++)
                     {
                         effectiveness -= Math.Pow(effectiveness, 2d) * ineffectbyaff / (food8Aff * nonviolenttamemulti) / tamingMulti / 100d;
@@ -863,35 +863,35 @@ namespace ArkCalc
                 textAscerbic.Text = "0";
             }
 
-            EditText editBow = FindViewById<EditText>(2131230959);
-            EditText editCrossbow = FindViewById<EditText>(2131230960);
-            EditText editDart = FindViewById<EditText>(2131230962);
-            EditText editSlingshot = FindViewById<EditText>(2131231009);
-            EditText editClub = FindViewById<EditText>(2131230969);
-            EditText editFists = FindViewById<EditText>(2131230976);
-            EditText editCompound = FindViewById<EditText>(2131231002);
-            EditText editProd = FindViewById<EditText>(2131231007);
-            EditText editBoomerang = FindViewById<EditText>(2131230967);
-            EditText editShockingDart = FindViewById<EditText>(2131231008);
-            EditText editLongbow = FindViewById<EditText>(2131230984);
-            EditText editHammer = FindViewById<EditText>(2131230981);
-            EditText editHarpoon = FindViewById<EditText>(2131230982);
-            EditText editArthropluera = FindViewById<EditText>(2131230965);
-            EditText editPachyLeft = FindViewById<EditText>(2131230990);
-            EditText editPachyRight = FindViewById<EditText>(2131230991);
-            EditText editPulmono = FindViewById<EditText>(2131230992);
-            EditText editFrogLeft = FindViewById<EditText>(2131230978);
-            EditText editFrogRight = FindViewById<EditText>(2131230979);
-            EditText editEquus = FindViewById<EditText>(2131230975);
-            EditText editThorny = FindViewById<EditText>(2131230996);
-            EditText editBasilisk = FindViewById<EditText>(2131230966);
-            EditText editBowToxicant = FindViewById<EditText>(2131230968);
-            EditText editCompoundToxicant = FindViewById<EditText>(2131230970);
-            EditText editCrossbowToxicant = FindViewById<EditText>(2131230971);
-            EditText editTuso = FindViewById<EditText>(2131230998);
-            EditText editRecurve = FindViewById<EditText>(2131230993);
-            EditText editTripwire = FindViewById<EditText>(2131230997);
-            EditText editTekBow = FindViewById<EditText>(2131230995);
+            EditText editBow = FindViewById<EditText>(Resource.Id.editBow);
+            EditText editCrossbow = FindViewById<EditText>(Resource.Id.editCrossbow);
+            EditText editDart = FindViewById<EditText>(Resource.Id.editDart);
+            EditText editSlingshot = FindViewById<EditText>(Resource.Id.editSlingshot);
+            EditText editClub = FindViewById<EditText>(Resource.Id.editClub);
+            EditText editFists = FindViewById<EditText>(Resource.Id.editFists);
+            EditText editCompound = FindViewById<EditText>(Resource.Id.editCompound);
+            EditText editProd = FindViewById<EditText>(Resource.Id.editProd);
+            EditText editBoomerang = FindViewById<EditText>(Resource.Id.editBoomerang);
+            EditText editShockingDart = FindViewById<EditText>(Resource.Id.editShockingDart);
+            EditText editLongbow = FindViewById<EditText>(Resource.Id.editLongbow);
+            EditText editHammer = FindViewById<EditText>(Resource.Id.editHammer);
+            EditText editHarpoon = FindViewById<EditText>(Resource.Id.editHarpoon);
+            EditText editArthropluera = FindViewById<EditText>(Resource.Id.editArthropluera);
+            EditText editPachyLeft = FindViewById<EditText>(Resource.Id.editPachyLeft);
+            EditText editPachyRight = FindViewById<EditText>(Resource.Id.editPachyRight);
+            EditText editPulmono = FindViewById<EditText>(Resource.Id.editPulmono);
+            EditText editFrogLeft = FindViewById<EditText>(Resource.Id.editFrogLeft);
+            EditText editFrogRight = FindViewById<EditText>(Resource.Id.editFrogRight);
+            EditText editEquus = FindViewById<EditText>(Resource.Id.editEquus);
+            EditText editThorny = FindViewById<EditText>(Resource.Id.editThorny);
+            EditText editBasilisk = FindViewById<EditText>(Resource.Id.editBasilisk);
+            EditText editBowToxicant = FindViewById<EditText>(Resource.Id.editBowToxicant);
+            EditText editCompoundToxicant = FindViewById<EditText>(Resource.Id.editCompoundToxicant);
+            EditText editCrossbowToxicant = FindViewById<EditText>(Resource.Id.editCrossbowToxicant);
+            EditText editTuso = FindViewById<EditText>(Resource.Id.editTuso);
+            EditText editRecurve = FindViewById<EditText>(Resource.Id.editRecurve);
+            EditText editTripwire = FindViewById<EditText>(Resource.Id.editTripwire);
+            EditText editTekBow = FindViewById<EditText>(Resource.Id.editTekBow);
 
             EditText[] weaponFields =
             {
@@ -1015,8 +1015,8 @@ namespace ArkCalc
             }
 
             double weaponMulti = 1d;
-            TextView textDamage = FindViewById<TextView>(2131230961);
-            TextView textMeleeDamage = FindViewById<TextView>(2131231005);
+            TextView textDamage = FindViewById<TextView>(Resource.Id.dmgenter);
+            TextView textMeleeDamage = FindViewById<TextView>(Resource.Id.meleedmgenter);
             double damage = 100d;
             double meleeDamage = 100d;
 
@@ -1169,11 +1169,11 @@ namespace ArkCalc
                 }
             }
 
-            TextView textViewSaddle = FindViewById<TextView>(2131231618);
-            TableLayout tableSaddle1 = FindViewById<TableLayout>(2131231453);
-            TableLayout tableSaddle2 = FindViewById<TableLayout>(2131231454);
-            TableLayout tableSaddle3 = FindViewById<TableLayout>(2131231455);
-            TableLayout tableSaddle4 = FindViewById<TableLayout>(2131231456);
+            TextView textViewSaddle = FindViewById<TextView>(Resource.Id.textViewSaddle);
+            TableLayout tableSaddle1 = FindViewById<TableLayout>(Resource.Id.tableSaddle1);
+            TableLayout tableSaddle2 = FindViewById<TableLayout>(Resource.Id.tableSaddle2);
+            TableLayout tableSaddle3 = FindViewById<TableLayout>(Resource.Id.tableSaddle3);
+            TableLayout tableSaddle4 = FindViewById<TableLayout>(Resource.Id.tableSaddle4);
 
             // The hide flags must be copied before the second Languages_switch, because the
             // section texts it produces depend on them.
@@ -1192,11 +1192,11 @@ namespace ArkCalc
             tableSaddle3.Visibility = saddleState;
             tableSaddle4.Visibility = saddleState;
 
-            TextView textViewKibble = FindViewById<TextView>(2131231578);
-            TableLayout tableKibble1 = FindViewById<TableLayout>(2131231450);
-            TableLayout tableKibble2 = FindViewById<TableLayout>(2131231451);
-            TextView textViewTamingSettings = FindViewById<TextView>(2131231633);
-            LinearLayout layoutTamingSettings = FindViewById<LinearLayout>(2131231199);
+            TextView textViewKibble = FindViewById<TextView>(Resource.Id.textViewKibbleRecipes);
+            TableLayout tableKibble1 = FindViewById<TableLayout>(Resource.Id.tableKibble1);
+            TableLayout tableKibble2 = FindViewById<TableLayout>(Resource.Id.tableKibble2);
+            TextView textViewTamingSettings = FindViewById<TextView>(Resource.Id.textViewTamingSettings);
+            LinearLayout layoutTamingSettings = FindViewById<LinearLayout>(Resource.Id.layoutTamingSettings);
 
             ViewStates kibbleState = hideKibble ? ViewStates.Gone : ViewStates.Visible;
             textViewKibble.Text = lang.textViewKibbleRezepte;
@@ -1208,11 +1208,11 @@ namespace ArkCalc
             // to its name.
             layoutTamingSettings.Visibility = TamingSettings ? ViewStates.Gone : ViewStates.Visible;
 
-            TextView textViewStarve = FindViewById<TextView>(2131231624);
-            TextView textStarveTime = FindViewById<TextView>(2131231626);
-            TableLayout tableStarve1 = FindViewById<TableLayout>(2131231459);
-            TableLayout tableStarve2 = FindViewById<TableLayout>(2131231457);
-            TableLayout tableStarve3 = FindViewById<TableLayout>(2131231447);
+            TextView textViewStarve = FindViewById<TextView>(Resource.Id.textViewStarveTimer);
+            TextView textStarveTime = FindViewById<TextView>(Resource.Id.textViewStarvedInValue);
+            TableLayout tableStarve1 = FindViewById<TableLayout>(Resource.Id.tableStarve1);
+            TableLayout tableStarve2 = FindViewById<TableLayout>(Resource.Id.tableStarve2);
+            TableLayout tableStarve3 = FindViewById<TableLayout>(Resource.Id.tableStarve3);
 
             ViewStates starveState = hideStarve ? ViewStates.Gone : ViewStates.Visible;
             textViewStarve.Text = lang.textViewStarveTimer;
@@ -1221,13 +1221,13 @@ namespace ArkCalc
             tableStarve2.Visibility = starveState;
             tableStarve3.Visibility = starveState;
 
-            TextView textViewNarcotic = FindViewById<TextView>(2131231608);
-            TableLayout tableNarcotic1 = FindViewById<TableLayout>(2131231462);
-            TableLayout tableNarcotic2 = FindViewById<TableLayout>(2131231463);
-            CheckBox checkBoxNarcotic1 = FindViewById<CheckBox>(2131230886);
-            CheckBox checkBoxNarcotic2 = FindViewById<CheckBox>(2131230884);
-            CheckBox checkBoxNarcotic3 = FindViewById<CheckBox>(2131230883);
-            TableLayout tableNarcotic3 = FindViewById<TableLayout>(2131231448);
+            TextView textViewNarcotic = FindViewById<TextView>(Resource.Id.textViewTimeTillDeathMinutesNarcotic);
+            TableLayout tableNarcotic1 = FindViewById<TableLayout>(Resource.Id.tableNarcotic1);
+            TableLayout tableNarcotic2 = FindViewById<TableLayout>(Resource.Id.tableNarcotic2);
+            CheckBox checkBoxNarcotic1 = FindViewById<CheckBox>(Resource.Id.checkBoxNarcotic);
+            CheckBox checkBoxNarcotic2 = FindViewById<CheckBox>(Resource.Id.checkBoxBioToxin);
+            CheckBox checkBoxNarcotic3 = FindViewById<CheckBox>(Resource.Id.checkBoxAscerbic);
+            TableLayout tableNarcotic3 = FindViewById<TableLayout>(Resource.Id.tableNarcotic3);
 
             ViewStates narcoState = hideNarco ? ViewStates.Gone : ViewStates.Visible;
             textViewNarcotic.Text = lang.textViewNarcoticTimer;
@@ -1239,18 +1239,18 @@ namespace ArkCalc
             checkBoxNarcotic3.Visibility = narcoState;
             tableNarcotic3.Visibility = narcoState;
 
-            TextView textViewSum = FindViewById<TextView>(2131231502);
-            TextView textFoodSummary = FindViewById<TextView>(2131231640);
-            TableLayout tableSum1 = FindViewById<TableLayout>(2131231445);
-            TableLayout tableSum2 = FindViewById<TableLayout>(2131231446);
+            TextView textViewSum = FindViewById<TextView>(Resource.Id.textViewSum);
+            TextView textFoodSummary = FindViewById<TextView>(Resource.Id.textFoodSummary);
+            TableLayout tableSum1 = FindViewById<TableLayout>(Resource.Id.tableSum1);
+            TableLayout tableSum2 = FindViewById<TableLayout>(Resource.Id.tableSum2);
 
             ViewStates sumState = hide ? ViewStates.Gone : ViewStates.Visible;
             textViewSum.Text = lang.textViewsum;
             tableSum1.Visibility = sumState;
             tableSum2.Visibility = sumState;
 
-            TextView textViewBreeding = FindViewById<TextView>(2131231656);
-            LinearLayout layoutBreeding = FindViewById<LinearLayout>(2131231198);
+            TextView textViewBreeding = FindViewById<TextView>(Resource.Id.textViewtimesofbreeding);
+            LinearLayout layoutBreeding = FindViewById<LinearLayout>(Resource.Id.linearlayouttimeofbreeding);
 
             textViewBreeding.Text = lang.textViewtimesofbreeding;
             // Breeding stays hidden if either of the two flags is set.
