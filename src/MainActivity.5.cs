@@ -12,53 +12,53 @@ namespace ArkCalc
         /// </summary>
         public void ChangeLookerEditText()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
 
             // Any change to the text fires this, whether the user typed it or code set it. The
             // handler's focus check is what tells the two apart.
-            a.TextChanged += delegate
+            strom1.TextChanged += delegate
             {
                 TextChange1();
             };
 
-            e.TextChanged += delegate
+            strom2.TextChanged += delegate
             {
                 TextChange2();
             };
 
-            f.TextChanged += delegate
+            strom3.TextChanged += delegate
             {
                 TextChange3();
             };
 
-            i.TextChanged += delegate
+            strom4.TextChanged += delegate
             {
                 TextChange4();
             };
 
-            p.TextChanged += delegate
+            strom5.TextChanged += delegate
             {
                 TextChange5();
             };
 
-            s.TextChanged += delegate
+            strom6.TextChanged += delegate
             {
                 TextChange6();
             };
 
-            u.TextChanged += delegate
+            strom7.TextChanged += delegate
             {
                 TextChange7();
             };
 
-            v.TextChanged += delegate
+            strom8.TextChanged += delegate
             {
                 TextChange8();
             };
@@ -72,15 +72,15 @@ namespace ArkCalc
         /// </summary>
         private void TextChange1()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax1EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax1EditText);
 
 
             // Convert.ToInt32 throws on an empty field, a non-number or a value outside the int
@@ -91,33 +91,33 @@ namespace ArkCalc
                 // Only the field the user is editing acts. When the code below sets the other
                 // fields to "0", their handlers fire too, but those fields lack focus and return
                 // at once. Without this check, every reset would start another round of resets.
-                if (a.HasFocus)
+                if (strom1.HasFocus)
                 {
                     // This compares numbers, not text. With a cap of 50, typing 73 gives 73 > 50,
                     // so the field becomes "50".
-                    if (Convert.ToInt32(a.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom1.Text) > Convert.ToInt32(stromMax.Text))
                     {
                         // Setting Text here fires TextChange1 again straight away, and field 1
                         // still has focus. That inner call sees 50 > 50 as false, does the reset
                         // and the calculation, and returns. Then this call goes on and does both
                         // again.
-                        a.Text = x.Text;
+                        strom1.Text = stromMax.Text;
                     }
                     // This compares strings, so the field must match the cap text exactly. With a
                     // cap of "10", typing "010" is not clamped (10 > 10 is false) and does not
                     // equal "10", so the other fields are not reset. The > 0 part keeps a cap of
                     // "0" from wiping the other fields when 0 is typed.
-                    if (a.Text==x.Text && Convert.ToInt32(a.Text) > 0)
+                    if (strom1.Text==stromMax.Text && Convert.ToInt32(strom1.Text) > 0)
                     {
                         // Each of these assignments fires that field's handler, which the focus
                         // check turns into a no-op.
-                        e.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -137,37 +137,37 @@ namespace ArkCalc
         /// </summary>
         private void TextChange2()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax2EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax2EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (e.HasFocus)
+                if (strom2.HasFocus)
                 {
-                    if (Convert.ToInt32(e.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom2.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        e.Text = x.Text;
+                        strom2.Text = stromMax.Text;
                     }
                     // Exact text match with a cap above zero; see TextChange1 for the "010" case.
-                    if (e.Text == x.Text && Convert.ToInt32(e.Text) > 0)
+                    if (strom2.Text == stromMax.Text && Convert.ToInt32(strom2.Text) > 0)
                     {
 
-                        a.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -186,36 +186,36 @@ namespace ArkCalc
         /// </summary>
         private void TextChange3()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax3EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax3EditText);
 
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (f.HasFocus)
+                if (strom3.HasFocus)
                 {
-                    if (Convert.ToInt32(f.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom3.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        f.Text = x.Text;
+                        strom3.Text = stromMax.Text;
                     }
-                    if (f.Text == x.Text && Convert.ToInt32(f.Text) > 0)
+                    if (strom3.Text == stromMax.Text && Convert.ToInt32(strom3.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -234,35 +234,35 @@ namespace ArkCalc
         /// </summary>
         private void TextChange4()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax4EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax4EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (i.HasFocus)
+                if (strom4.HasFocus)
                 {
-                    if (Convert.ToInt32(i.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom4.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        i.Text = x.Text;
+                        strom4.Text = stromMax.Text;
                     }
-                    if (i.Text == x.Text && Convert.ToInt32(i.Text) > 0)
+                    if (strom4.Text == stromMax.Text && Convert.ToInt32(strom4.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        f.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -282,35 +282,35 @@ namespace ArkCalc
         /// </summary>
         private void TextChange5()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax5EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax5EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (p.HasFocus)
+                if (strom5.HasFocus)
                 {
-                    if (Convert.ToInt32(p.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom5.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        p.Text = x.Text;
+                        strom5.Text = stromMax.Text;
                     }
-                    if (p.Text == x.Text && Convert.ToInt32(p.Text) > 0)
+                    if (strom5.Text == stromMax.Text && Convert.ToInt32(strom5.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -330,35 +330,35 @@ namespace ArkCalc
         /// </summary>
         private void TextChange6()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax6EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax6EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (s.HasFocus)
+                if (strom6.HasFocus)
                 {
-                    if (Convert.ToInt32(s.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom6.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        s.Text = x.Text;
+                        strom6.Text = stromMax.Text;
                     }
-                    if (s.Text == x.Text && Convert.ToInt32(s.Text) > 0)
+                    if (strom6.Text == stromMax.Text && Convert.ToInt32(strom6.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        u.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom7.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -378,35 +378,35 @@ namespace ArkCalc
         /// </summary>
         private void TextChange7()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax7EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax7EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (u.HasFocus)
+                if (strom7.HasFocus)
                 {
-                    if (Convert.ToInt32(u.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom7.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        u.Text = x.Text;
+                        strom7.Text = stromMax.Text;
                     }
-                    if (u.Text == x.Text && Convert.ToInt32(u.Text) > 0)
+                    if (strom7.Text == stromMax.Text && Convert.ToInt32(strom7.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        v.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom8.Text = "0";
 
                         food_verstecken();
                     }
@@ -425,36 +425,36 @@ namespace ArkCalc
         /// </summary>
         private void TextChange8()
         {
-            EditText a = FindViewById<EditText>(Resource.Id.Strom1EditText);
-            EditText e = FindViewById<EditText>(Resource.Id.Strom2EditText);
-            EditText f = FindViewById<EditText>(Resource.Id.Strom3EditText);
-            EditText i = FindViewById<EditText>(Resource.Id.Strom4EditText);
-            EditText p = FindViewById<EditText>(Resource.Id.Strom5EditText);
-            EditText s = FindViewById<EditText>(Resource.Id.Strom6EditText);
-            EditText u = FindViewById<EditText>(Resource.Id.Strom7EditText);
-            EditText v = FindViewById<EditText>(Resource.Id.Strom8EditText);
-            EditText x = FindViewById<EditText>(Resource.Id.Strommax8EditText);
+            EditText strom1 = FindViewById<EditText>(Resource.Id.Strom1EditText);
+            EditText strom2 = FindViewById<EditText>(Resource.Id.Strom2EditText);
+            EditText strom3 = FindViewById<EditText>(Resource.Id.Strom3EditText);
+            EditText strom4 = FindViewById<EditText>(Resource.Id.Strom4EditText);
+            EditText strom5 = FindViewById<EditText>(Resource.Id.Strom5EditText);
+            EditText strom6 = FindViewById<EditText>(Resource.Id.Strom6EditText);
+            EditText strom7 = FindViewById<EditText>(Resource.Id.Strom7EditText);
+            EditText strom8 = FindViewById<EditText>(Resource.Id.Strom8EditText);
+            EditText stromMax = FindViewById<EditText>(Resource.Id.Strommax8EditText);
 
 
             try
             {
                 // Stops the cascade when another handler sets this field to "0".
-                if (v.HasFocus)
+                if (strom8.HasFocus)
                 {
-                    if (Convert.ToInt32(v.Text) > Convert.ToInt32(x.Text))
+                    if (Convert.ToInt32(strom8.Text) > Convert.ToInt32(stromMax.Text))
                     {
-                        v.Text = x.Text;
+                        strom8.Text = stromMax.Text;
                     }
                     // Exact text match with a cap above zero; see TextChange1 for the "010" case.
-                    if (v.Text == x.Text && Convert.ToInt32(v.Text) > 0)
+                    if (strom8.Text == stromMax.Text && Convert.ToInt32(strom8.Text) > 0)
                     {
-                        a.Text = "0";
-                        e.Text = "0";
-                        f.Text = "0";
-                        i.Text = "0";
-                        p.Text = "0";
-                        s.Text = "0";
-                        u.Text = "0";
+                        strom1.Text = "0";
+                        strom2.Text = "0";
+                        strom3.Text = "0";
+                        strom4.Text = "0";
+                        strom5.Text = "0";
+                        strom6.Text = "0";
+                        strom7.Text = "0";
 
                         food_verstecken();
                     }
