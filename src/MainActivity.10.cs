@@ -355,8 +355,7 @@ namespace ArkCalc
                 wikidelinks = new string[jtwikiDE.Count];
                 foreach (JToken token in jtwikiDE)
                 {
-                    string delinks = (string)token;
-                    wikidelinks[j] = delinks;
+                    wikidelinks[j] = (string)token;
                     j++;
                 }
             }

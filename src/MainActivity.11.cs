@@ -629,7 +629,6 @@ namespace ArkCalc
                 CheckBox console_checkbox = FindViewById<CheckBox>(Resource.Id.checkBoxSwitch);
                 EditText tamingskillfield = FindViewById<EditText>(Resource.Id.tamingenter);
                 TextView textView11 = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
-                Spinner spinnertamingskill2 = FindViewById<global::Android.Widget.Spinner>(Resource.Id.tamingskillspinner);
                 // The handler is attached before the adapter and selection are set, so the initial
                 // selection raises ItemSelected; firststartskills suppresses its recalculation.
                 spinnertamingskill.ItemSelected += spinner_TamingSkill_ItemSelected;
@@ -646,7 +645,7 @@ namespace ArkCalc
                 {
                     mobilecheckbox.Checked = false;
                     textView11.Visibility = ViewStates.Gone;
-                    spinnertamingskill2.Visibility = ViewStates.Gone;
+                    spinnertamingskill.Visibility = ViewStates.Gone;
                 }
                 else if (Mobile == "yes")
                 {
@@ -655,7 +654,7 @@ namespace ArkCalc
                     // the same on any device locale.
                     tamingskillfield.Text = MobileTamingMulti.ToString(CultureInfo.InvariantCulture);
                     textView11.Visibility = ViewStates.Visible;
-                    spinnertamingskill2.Visibility = ViewStates.Visible;
+                    spinnertamingskill.Visibility = ViewStates.Visible;
                 }
                 if (SwitchConsole == "no")
                 {
@@ -676,7 +675,6 @@ namespace ArkCalc
         {
             try
             {
-                Spinner spinner = (Spinner)sender;
                 TamingSkillPosition = e.Position;
                 // The position indexes the parallel tamingskillvalues array; if that array is
                 // shorter than the label list, the cast throws and the previous multiplier stays.
@@ -722,8 +720,7 @@ namespace ArkCalc
                 TamingSkill = new string[TamingSkilldata.Count];
                 foreach (JToken item in TamingSkilldata)
                 {
-                    string Skill = (string)item;
-                    TamingSkill[count] = Skill;
+                    TamingSkill[count] = (string)item;
                     count++;
                 }
                 TamingSkillVaules = (JArray)jsondinostatsdata["tamingskillvalues"];
@@ -771,7 +768,6 @@ namespace ArkCalc
         {
             try
             {
-                Spinner spinner = (Spinner)sender;
                 EditText xpmulti = FindViewById<EditText>(Resource.Id.tamingenter);
                 EditText foodmulti = FindViewById<EditText>(Resource.Id.foodrateenter);
                 // The three values come from parallel arrays at the same position, so one preset
@@ -820,8 +816,7 @@ namespace ArkCalc
                 singleplayermultiVaules = new string[Singleplayerlist.Count];
                 foreach (JToken item in Singleplayerlist)
                 {
-                    string Skill = (string)item;
-                    singleplayermultiVaules[count] = Skill;
+                    singleplayermultiVaules[count] = (string)item;
                     count++;
                 }
                 Spinner_Singleplayer();

@@ -48,7 +48,6 @@ namespace ArkCalc
                 // on every attempt.
                 if (retryCount == 30)
                 {
-                    Exception exception = new Exception("Internet Issue 30x Retry");
                     ShowToast("No active internet connection detected. Some features are disabled.", false);
                 }
             }).ExecuteAsync(() => httpClient.GetAsync(u));
@@ -311,8 +310,8 @@ namespace ArkCalc
                     // dinoliste gives the ids in order; dinoliste2 maps each id to an array of
                     // names where DinoArrayLangPosition picks the display language and index 1 is
                     // the kibble name.
-                    dinospinner[counter] = (string)jsonDinoArray["dinoliste2"][((string)jsonDinoArray["dinoliste"][i]).ToString()][DinoArrayLangPosition];
-                    kibblefortrans[counter] = (string)jsonDinoArray["dinoliste2"][((string)jsonDinoArray["dinoliste"][i]).ToString()][1];
+                    dinospinner[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][DinoArrayLangPosition];
+                    kibblefortrans[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][1];
                     dinolisteidori[counter] = (string)jsonDinoArray["dinoliste"][i];
                     counter += 1;
                 }
@@ -369,8 +368,8 @@ namespace ArkCalc
                 kibblefortrans = new string[json01.Count];
                 for (int i = 0; i < json01.Count; i++)
                 {
-                    dinospinner[counter] = (string)jsonDinoArray["dinoliste2"][((string)jsonDinoArray["dinoliste"][i]).ToString()][DinoArrayLangPosition];
-                    kibblefortrans[counter] = (string)jsonDinoArray["dinoliste2"][((string)jsonDinoArray["dinoliste"][i]).ToString()][1];
+                    dinospinner[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][DinoArrayLangPosition];
+                    kibblefortrans[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][1];
                     dinolisteidori[counter] = (string)jsonDinoArray["dinoliste"][i];
                     counter += 1;
                 }

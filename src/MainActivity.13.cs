@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
@@ -348,12 +347,10 @@ namespace ArkCalc
                     // one leading space. For example, "A,\nB" becomes "A, B", which splits into
                     // "A" and " B"; both are compared as " A" and " B".
                     string[] kibblefor = ((string)json1["textViewKibbleFor"]).Replace("\n", " ").Split(',');
-                    List<string> kibblesplit = new List<string>(kibblefor.Length);
-                    kibblesplit.AddRange(kibblefor);
                     // Sized to the number of split entries so that kibblecount can index it
                     // directly. Each entry owns one slot whether or not it matched.
-                    string[] kibblefor_split_trans = new string[(kibblefor).Length];
-                    foreach (var ki in kibblesplit)
+                    string[] kibblefor_split_trans = new string[kibblefor.Length];
+                    foreach (var ki in kibblefor)
                     {
 
                         // Trimmed and given the one leading space of the comparison below, so
@@ -380,11 +377,11 @@ namespace ArkCalc
                                 // kibble-for order, not the order of kibblefortrans. The id is
                                 // looked up under "dinoliste2" and indexed by
                                 // DinoArrayLangPosition, not by Foodnamelang.
-                                kibblefor_split_trans[kibblecount] = jsonkibblestrans["dinoliste2"][dinolisteidori[kibblear].ToString()][DinoArrayLangPosition].ToString();
+                                kibblefor_split_trans[kibblecount] = jsonkibblestrans["dinoliste2"][dinolisteidori[kibblear]][DinoArrayLangPosition].ToString();
                             }
                         }
                         // Incremented once per entry, outside the inner loop, so kibblecount stays
-                        // equal to the entry's index in kibblesplit.
+                        // equal to the entry's index in kibblefor.
                         kibblecount = kibblecount + 1;
                     }
 
@@ -508,11 +505,11 @@ namespace ArkCalc
 
                 // The five carry flags must all be present as booleans. A missing one throws
                 // before the saddle flags are read, and all saddle views then stay hidden.
-                imageViewCarryPteraX_json = (bool)(json1["carryptera"] as JToken);
-                imageViewCarryTapaX_json = (bool)(json1["carrytapa"] as JToken);
-                imageViewCarryArgentX_json = (bool)(json1["carryargent"] as JToken);
-                imageViewCarryQuetzalX_json = (bool)(json1["carryquetzal"] as JToken);
-                imageViewCarryWyvernX_json = (bool)(json1["carrywyvern"] as JToken);
+                imageViewCarryPteraX_json = (bool)json1["carryptera"];
+                imageViewCarryTapaX_json = (bool)json1["carrytapa"];
+                imageViewCarryArgentX_json = (bool)json1["carryargent"];
+                imageViewCarryQuetzalX_json = (bool)json1["carryquetzal"];
+                imageViewCarryWyvernX_json = (bool)json1["carrywyvern"];
                 // The three saddle listings are independent. Any combination may be true.
                 SaddleAuflistung1 = (bool)json1["SaddleAuflistung1"];
                 SaddleAuflistung2 = (bool)json1["SaddleAuflistung2"];

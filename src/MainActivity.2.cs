@@ -194,7 +194,7 @@ namespace ArkCalc
             // Despite its name, this variable reads the dino-name-translate checkbox. When it is
             // checked, dino names stay English whatever the interface language is.
             CheckBox switchSinglePlayer = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);//switch
-            ImageView imageView = (ImageView)FindViewById<ImageView>(Resource.Id.imageViewFlag);
+            ImageView imageView = FindViewById<ImageView>(Resource.Id.imageViewFlag);
             var spinner = (Spinner)sender;
             // The adapter item text must match one of the case labels below exactly, including
             // "pt-br".

@@ -105,15 +105,13 @@ namespace ArkCalc
                         // XP is worked out after Berechnungen(), so it reads lvlsave and XP_json
                         // as that run left them.
                         TextView xp = FindViewById<TextView>(Resource.Id.xptextview);
-                        double xpcal;
                         try
                         {
                             // Equal to XP_json * EvoTamingMulti * (1 + (level - 1) / 10). With
                             // XP_json 10, EvoTamingMulti 1 and level 150: 10 / 100 * 10 * 149 =
                             // 149, plus 10 gives 159. At level 1 the first term is 0 and the
                             // result is the base XP times the multiplier.
-                            xpcal = XP_json * EvoTamingMulti / 100 * 10 * (lvlsave - 1) + XP_json * EvoTamingMulti;
-                            xp.Text = string.Format(lang.XPtext + "{0}", xpcal);
+                            xp.Text = string.Format(lang.XPtext + "{0}", XP_json * EvoTamingMulti / 100 * 10 * (lvlsave - 1) + XP_json * EvoTamingMulti);
                         }
                         catch (Exception)
                         {

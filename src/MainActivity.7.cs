@@ -105,13 +105,13 @@ namespace ArkCalc
 			TextView textViewtimebaby = (TextView)FindViewById(Resource.Id.textViewtimebaby);
 			TextView textViewtimejuvenile = (TextView)FindViewById(Resource.Id.textViewtimejuvenile);
 			TextView textViewtimeadolecense = (TextView)FindViewById(Resource.Id.textViewtimeadolecense);
-			View textlegendbaby = (View)FindViewById(Resource.Id.textlegendbaby);
-			View textlegendjuvenile = (View)FindViewById(Resource.Id.textlegendjuvenile);
-			View textlegendadolecense = (View)FindViewById(Resource.Id.textlegendadolecense);
+			View textlegendbaby = FindViewById(Resource.Id.textlegendbaby);
+			View textlegendjuvenile = FindViewById(Resource.Id.textlegendjuvenile);
+			View textlegendadolecense = FindViewById(Resource.Id.textlegendadolecense);
 
-			View textimage1 = (View)FindViewById(Resource.Id.textimage1);
-			View textimage2 = (View)FindViewById(Resource.Id.textimage2);
-			View textimage3 = (View)FindViewById(Resource.Id.textimage3);
+			View textimage1 = FindViewById(Resource.Id.textimage1);
+			View textimage2 = FindViewById(Resource.Id.textimage2);
+			View textimage3 = FindViewById(Resource.Id.textimage3);
 
 			try
 			{

@@ -24,8 +24,7 @@ namespace ArkCalc
             Spinner spinner = (Spinner)sender;
             // Formatting with "{0}" turns a null item into an empty string rather than throwing.
             // That name then matches no switch case and no JSON key.
-            string toast = string.Format("{0}", spinner.GetItemAtPosition(e.Position));
-            toggleString = toast;
+            toggleString = string.Format("{0}", spinner.GetItemAtPosition(e.Position));
             // Both flags are reset before jsonmapCheck runs so values left over from the previous
             // pick cannot carry into this one. A name with no JSON entry keeps both false and
             // falls through to the switch.
@@ -36,8 +35,7 @@ namespace ArkCalc
             {
                 // Cookies are turned off before any page is loaded below. If the cookie manager is
                 // unavailable, the failure is swallowed and loading goes ahead anyway.
-                CookieManager cookieManager = CookieManager.Instance;
-                cookieManager.SetAcceptCookie(false);
+                CookieManager.Instance.SetAcceptCookie(false);
             }
             catch (System.Exception)
             {
@@ -427,8 +425,7 @@ namespace ArkCalc
                 Maps = new string[jArray.Count];
                 foreach (JToken jToken in jArray)
                 {
-                    string value = (string)jToken;
-                    Maps[i] = value;
+                    Maps[i] = (string)jToken;
                     i++;
                 }
                 Spinner_Maps();
@@ -498,8 +495,7 @@ namespace ArkCalc
         void spinner_Carry_ItemSelected(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
         {
             Spinner spinner = (Spinner)sender;
-            string toast = string.Format("{0}", spinner.GetItemAtPosition(e.Position));
-            toggleString = toast;
+            toggleString = string.Format("{0}", spinner.GetItemAtPosition(e.Position));
             try
             {
                 // If the name has no entry, jToken is null. The view is still configured below,
@@ -542,8 +538,7 @@ namespace ArkCalc
                 overviewNEW = new string[jArray.Count];
                 foreach (JToken jToken in jArray)
                 {
-                    string value = (string)jToken;
-                    overviewNEW[i] = value;
+                    overviewNEW[i] = (string)jToken;
                     i++;
                 }
                 Spinner_Carry();
@@ -572,7 +567,7 @@ namespace ArkCalc
                         // Each item's Id is its index in dinospinner. Later lookups use that Id to
                         // index dinolisteid, so both lists must be kept in the same order and
                         // length.
-                        list.Add(new SpinnerItem { Id = (long)j, Name = dinospinner[j] });
+                        list.Add(new SpinnerItem { Id = j, Name = dinospinner[j] });
                         j++;
                         
                     }
@@ -583,8 +578,7 @@ namespace ArkCalc
                     searchableSpinnerDinoStats.SetItems(list, DinoPosition, null);
                     searchableSpinnerDinoStats.ItemSelected += new EventHandler<AdapterView.ItemSelectedEventArgs>(spinnerDinoStat_ItemSelected);
                     // Example: Id 3 shows "Selected Dino is " followed by dinolisteid[3].
-                    var dinonameDinoStatnew = "Selected Dino is " + dinolisteid[searchableSpinnerDinoStats.Items[DinoPosition].Id];
-                    dinonameDinoStat = dinonameDinoStatnew;
+                    dinonameDinoStat = "Selected Dino is " + dinolisteid[searchableSpinnerDinoStats.Items[DinoPosition].Id];
                     searchableSpinnerDinoStats.Enabled = true;
                 }
                 catch (System.Exception)
@@ -603,8 +597,7 @@ namespace ArkCalc
         {
             try
             {
-                var dinocountnewactive = "Selected Dino is " + dinolisteid[searchableSpinnerDinoStats.GetSelectedItem().Id];
-                dinonameDinoStat = dinocountnewactive;
+                dinonameDinoStat = "Selected Dino is " + dinolisteid[searchableSpinnerDinoStats.GetSelectedItem().Id];
                 // ValueNotChange is set before both calculations run. If Stats throws,
                 // Trainee_Berechnungen is skipped for this pick.
                 ValueNotChange = true;

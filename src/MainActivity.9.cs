@@ -26,7 +26,7 @@ namespace ArkCalc
                     // key into the stats data. A shorter name makes Remove throw; the exception is
                     // swallowed and jsondino2 keeps its previous value.
                     string _dinonameDinoStat = dinonameDinoStat.Remove(0, 17);
-                    JObject jsondino_sub_Parameter = (JObject)jsondinostatsdata[_dinonameDinoStat.ToString()];
+                    JObject jsondino_sub_Parameter = (JObject)jsondinostatsdata[_dinonameDinoStat];
                     if (jsondino_sub_Parameter != null)
                         jsondino2 = (bool)jsondino_sub_Parameter["jsondino"];
                 }
@@ -71,7 +71,6 @@ namespace ArkCalc
 
             double pointsneededgesagtInt = 0;
             double LvL = 0;
-            double percentlvl = 0;
             double Healthneed = 0;
             double ProcentsHealthNeed = 0;
             double StaminaNeed = 0;
@@ -107,7 +106,7 @@ namespace ArkCalc
                         pointsneededgesagtInt = Convert.ToInt32(lookerlevelStats.Text) - 1;
                         // For any level of 2 or more this comes out as 100, so before any stat is
                         // read, all points count as unspent.
-                        LvL = (double)(pointsneededgesagtInt / pointsneededgesagtInt) * 100;
+                        LvL = pointsneededgesagtInt / pointsneededgesagtInt * 100;
                         oikayTemp = false;
                     }
                 }
@@ -198,7 +197,7 @@ namespace ArkCalc
                     Healthneed = Math.Round((Convert.ToDouble(lookerhealthStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - HealthBase) / HealthPerLVL, 0);
                     // Share of all level-up points. Example: level 21 means 20 points, and 4 of 20
                     // is 20%.
-                    ProcentsHealthNeed = Math.Round((double)(Healthneed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    ProcentsHealthNeed = Math.Round(Healthneed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededhealth.Text = Healthneed.ToString() + " pts (" + ProcentsHealthNeed.ToString() + "%)";
                     // Spent share: 12% or less is OrangeRed, 13 to 16 is Orange, and 17 or more is
                     // Green. A higher share means more points went into this stat.
@@ -210,7 +209,7 @@ namespace ArkCalc
                         dinoiconStatsHealth.SetColorFilter(Color.Green);
 
                     StaminaNeed = Math.Round((Convert.ToDouble(lookerstaminaStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - StaminaBase) / StaminaPerLVL, 0);
-                    ProcentsStaminaNeed = Math.Round((double)(StaminaNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    ProcentsStaminaNeed = Math.Round(StaminaNeed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededstamina.Text = StaminaNeed.ToString() + " pts (" + ProcentsStaminaNeed.ToString() + "%)";
                     if (ProcentsStaminaNeed <= 12)
                         dinoiconStatsStamina.SetColorFilter(Color.OrangeRed);
@@ -224,7 +223,7 @@ namespace ArkCalc
                     if (OxygenBase != 0)
                     {
                         OxygenNeed = Math.Round((Convert.ToDouble(lookeroxygenStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - OxygenBase) / OxygenPerLVL, 0);
-                        ProcentsO2Need = Math.Round((double)(OxygenNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                        ProcentsO2Need = Math.Round(OxygenNeed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                         pointsneededoxygen.Text = OxygenNeed.ToString() + " pts (" + ProcentsO2Need.ToString() + "%)";
                         Oxtablerow.Visibility = ViewStates.Visible;
                         if (ProcentsO2Need <= 12)
@@ -243,7 +242,7 @@ namespace ArkCalc
                     }
 
                     FoodNeed = Math.Round((Convert.ToDouble(lookerfoodStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - FoodBase) / FoodPerLVL, 0);
-                    ProcentsFoodNeed = Math.Round((double)(FoodNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    ProcentsFoodNeed = Math.Round(FoodNeed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededfood.Text = FoodNeed.ToString() + " pts (" + ProcentsFoodNeed.ToString() + "%)";
                     if (ProcentsFoodNeed <= 12)
                         dinoiconStatsFood.SetColorFilter(Color.OrangeRed);
@@ -253,7 +252,7 @@ namespace ArkCalc
                         dinoiconStatsFood.SetColorFilter(Color.Green);
 
                     WeightNeed = Math.Round((Convert.ToDouble(lookerweightStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - WeightBase) / WeightPerLVL, 0);
-                    ProcentsWeightNeed = Math.Round((double)(WeightNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    ProcentsWeightNeed = Math.Round(WeightNeed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededweight.Text = WeightNeed.ToString() + " pts (" + ProcentsWeightNeed.ToString() + "%)";
                     if (ProcentsWeightNeed <= 12)
                         dinoiconStatsWeight.SetColorFilter(Color.OrangeRed);
@@ -263,7 +262,7 @@ namespace ArkCalc
                         dinoiconStatsWeight.SetColorFilter(Color.Green);
 
                     MeleeNeed = Math.Round((Convert.ToDouble(lookermeleeStats.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - MeleeBase) / MeleePerLVL, 0);
-                    ProcentsMeleeNeed = Math.Round((double)(MeleeNeed / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    ProcentsMeleeNeed = Math.Round(MeleeNeed / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededmelee.Text = MeleeNeed.ToString() + " pts (" + ProcentsMeleeNeed.ToString() + "%)";
                     if (ProcentsMeleeNeed <= 12)
                         dinoiconStatsMelee.SetColorFilter(Color.OrangeRed);
@@ -277,7 +276,7 @@ namespace ArkCalc
                     pointsneededgesagtInt = pointsneededgesagtInt - Healthneed - StaminaNeed - OxygenNeed - FoodNeed - WeightNeed - MeleeNeed;
 
                     // Remainder as a share of (level - 1). Example: 2 left of 20 is 10%.
-                    LvL = Math.Round((double)(pointsneededgesagtInt / ((double)(Convert.ToInt32(lookerlevelStats.Text) - 1)) * 100), 0);
+                    LvL = Math.Round(pointsneededgesagtInt / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
                     pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + LvL.ToString() + "%)";
                     // Colours run the other way here. A small unspent share is Green, 9 to 19 is
                     // Orange, and 20 or more is OrangeRed.
@@ -566,8 +565,7 @@ namespace ArkCalc
                 trainee_array = new int[jaaray_Array.Count];
                 foreach (JToken token in jaaray_Array)
                 {
-                    int value = (int)token;
-                    trainee_array[i] = value;
+                    trainee_array[i] = (int)token;
                     i++;
                 }
             }
@@ -606,13 +604,12 @@ namespace ArkCalc
         private void spinner_Recipes_ItemSelected(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
         {
             Spinner spinner = (Spinner)sender;
-            string toast = string.Format("{0}", (spinner.GetItemAtPosition(e.Position)));
-            toggleString = toast;
+            toggleString = string.Format("{0}", spinner.GetItemAtPosition(e.Position));
             try
             {
                 // An unknown key makes a later access throw. The catch below then leaves the view
                 // and link as they were.
-                JToken jsonMapsoverview_sub_Parameter_ab = (((JObject)jsondinostatsdata["overviewsRecipes"])[toggleString.ToString()]);
+                JToken recipeEntry = ((JObject)jsondinostatsdata["overviewsRecipes"])[toggleString];
 
                 localWebView4 = null;
                 localWebView4 = new WebView(this);
@@ -645,7 +642,7 @@ namespace ArkCalc
                 // MyWebViewClient handles navigation inside this view.
                 localWebView4.SetWebViewClient(new MyWebViewClient());
 
-                arkmaplink = (string)jsonMapsoverview_sub_Parameter_ab["RecipesWebView"];
+                arkmaplink = (string)recipeEntry["RecipesWebView"];
                 localWebView4.LoadUrl(arkmaplink);
                 // Set only after the page load has been started.
                 otherSide = true;
@@ -668,8 +665,7 @@ namespace ArkCalc
                 overviewRecipes = new string[jaaray_array.Count];
                 foreach (JToken token in jaaray_array)
                 {
-                    string value = (string)token;
-                    overviewRecipes[i] = value;
+                    overviewRecipes[i] = (string)token;
                     i++;
                 }
 

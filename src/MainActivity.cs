@@ -138,7 +138,6 @@ namespace ArkCalc
         private Android.Webkit.WebView localWebView3;
         private Android.Webkit.WebView localWebView4;
         private Android.Webkit.WebView localWebViewArkMaps;
-        private Android.Webkit.WebView localinapp;
         private Android.Webkit.WebView localnewdinostats;
         private DrawerLayout drawerLayout;
         private NavigationView navigationView;
@@ -335,12 +334,12 @@ namespace ArkCalc
                 // This branch handles one fixed menu item id by toggling the navigation drawer and
                 // reporting the item as handled. Every other id goes to the base implementation.
                 // Any exception makes the method report the item as unhandled.
-                if ((int)item.ItemId == 16908332)
+                if (item.ItemId == 16908332)
                 {
-                    if (drawerLayout.IsDrawerOpen((int)AndroidX.Core.View.GravityCompat.Start))
-                        drawerLayout.CloseDrawer((int)AndroidX.Core.View.GravityCompat.Start);
+                    if (drawerLayout.IsDrawerOpen(AndroidX.Core.View.GravityCompat.Start))
+                        drawerLayout.CloseDrawer(AndroidX.Core.View.GravityCompat.Start);
                     else
-                        drawerLayout.OpenDrawer((int)AndroidX.Core.View.GravityCompat.Start);
+                        drawerLayout.OpenDrawer(AndroidX.Core.View.GravityCompat.Start);
                     return true;
                 }
                 return base.OnOptionsItemSelected(item);
