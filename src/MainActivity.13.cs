@@ -339,10 +339,10 @@ namespace ArkCalc
                     // tells the first output name from the rest.
                     int kibblecount = 0;
                     int kibblecountor = 0;
-                    int kibblear = 0;
-                    string tvtem = "";
-                    string na = "";
-                    string nc = "";                    
+                    int transIndex = 0;
+                    string kibbleForText = "";
+                    string entry = "";
+                    string knownName = "";                    
                     // Each kibble-for entry is trimmed and matched against kibblefortrans with
                     // one leading space. For example, "A,\nB" becomes "A, B", which splits into
                     // "A" and " B"; both are compared as " A" and " B".
@@ -355,29 +355,29 @@ namespace ArkCalc
 
                         // Trimmed and given the one leading space of the comparison below, so
                         // the first entry and stray spaces in the JSON match as well.
-                        na = " " + ki.Trim();
+                        entry = " " + ki.Trim();
 
                         // The loop does not stop at a match. It keeps scanning, and a later match
                         // for the same entry writes to the same slot again.
                         foreach (var kft in kibblefortrans)
                         {
 
-                            // The leading space mirrors the one given to na above.
-                            nc = " " + kft.ToString();
+                            // The leading space mirrors the one given to entry above.
+                            knownName = " " + kft.ToString();
 
-                            if (na == nc)
+                            if (entry == knownName)
                             {
                                 // kibblefortrans and dinolisteidori are read as parallel arrays: a
                                 // value's position in one selects the id in the other. IndexOf
                                 // returns the first equal value, so a duplicate in kibblefortrans
                                 // always resolves to its first position.
-                                kibblear = Array.IndexOf(kibblefortrans, kft);
+                                transIndex = Array.IndexOf(kibblefortrans, kft);
                                 // The translated name is stored at the entry's own position in the
                                 // split list. The output order therefore follows the JSON's
                                 // kibble-for order, not the order of kibblefortrans. The id is
                                 // looked up under "dinoliste2" and indexed by
                                 // DinoArrayLangPosition, not by Foodnamelang.
-                                kibblefor_split_trans[kibblecount] = jsonkibblestrans["dinoliste2"][dinolisteidori[kibblear]][DinoArrayLangPosition].ToString();
+                                kibblefor_split_trans[kibblecount] = jsonkibblestrans["dinoliste2"][dinolisteidori[transIndex]][DinoArrayLangPosition].ToString();
                             }
                         }
                         // Incremented once per entry, outside the inner loop, so kibblecount stays
@@ -395,11 +395,11 @@ namespace ArkCalc
                         // names X and Y give "\nX, Y".
                         if (kibblecountor == 0)
                         {
-                            tvtem = "\n" + kss.ToString();
+                            kibbleForText = "\n" + kss.ToString();
                         }
                         else
                         {
-                            tvtem = tvtem + ", " + kss.ToString();
+                            kibbleForText = kibbleForText + ", " + kss.ToString();
                         }
                         
                         kibblecountor = kibblecountor + 1;
@@ -407,7 +407,7 @@ namespace ArkCalc
 
                     // The label is the localized prefix followed directly by the list, which
                     // starts on its own line.
-                    textViewKibbleFor.Text = lang.Name_for + tvtem;
+                    textViewKibbleFor.Text = lang.Name_for + kibbleForText;
                 }
                 else
                 {

@@ -290,9 +290,9 @@ namespace ArkCalc
                 jsondinoCheckDinoStats();
                 if (jsondino2)
                 {
-                    JObject s = (JObject)jsondinostatsdata[dinonameDinoStat.Remove(0, 17)];
-                    StatsBerechnen((double)s["HealthBase"], (double)s["StaminaBase"], (double)s["OxygenBase"], (double)s["FoodBase"], (double)s["WeightBase"], (double)s["MeleeBase"],
-                        (double)s["HealthPerLVL"], (double)s["StaminaPerLVL"], (double)s["OxygenPerLVL"], (double)s["FoodPerLVL"], (double)s["WeightPerLVL"], (double)s["MeleePerLVL"]);
+                    JObject stats = (JObject)jsondinostatsdata[dinonameDinoStat.Remove(0, 17)];
+                    StatsBerechnen((double)stats["HealthBase"], (double)stats["StaminaBase"], (double)stats["OxygenBase"], (double)stats["FoodBase"], (double)stats["WeightBase"], (double)stats["MeleeBase"],
+                        (double)stats["HealthPerLVL"], (double)stats["StaminaPerLVL"], (double)stats["OxygenPerLVL"], (double)stats["FoodPerLVL"], (double)stats["WeightPerLVL"], (double)stats["MeleePerLVL"]);
                 }
             }
             catch (Exception)

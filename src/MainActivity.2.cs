@@ -29,7 +29,7 @@ namespace ArkCalc
             var text_view_knock = FindViewById<TextView>(Resource.Id.textViewKnock);//knockout
             var text_view_weapon = FindViewById<TextView>(Resource.Id.textViewWeapon);//weapondamage
             var text_view_melee = FindViewById<TextView>(Resource.Id.textViewMelee);//melee
-            var currenttorpor = FindViewById<TextView>(Resource.Id.textViewCurrentTorpor);//CurrentTorpor
+            var text_view_CurrentTorpor = FindViewById<TextView>(Resource.Id.textViewCurrentTorpor);//CurrentTorpor
             Button button_nacro_give = FindViewById<Button>(Resource.Id.buttonGiveNacro);//button narco give
             TextView text_view_narco_give = FindViewById<TextView>(Resource.Id.textViewNarcoGive);//text narco give
             TextView text_view_TargetFood = FindViewById<TextView>(Resource.Id.textViewTargetFood);
@@ -42,8 +42,8 @@ namespace ArkCalc
             TextView text_view_FavoriteKibble = FindViewById<TextView>(Resource.Id.textViewFavoriteKibble);
             TextView text_view_producesKibble = FindViewById<TextView>(Resource.Id.textViewproducesKibble);
             TextView textViewAddRemoveFood = FindViewById<TextView>(Resource.Id.textViewAddRemoveFood);
-            TextView hatchmulti = FindViewById<TextView>(Resource.Id.hatchmultitext);//hatch multi
-            TextView maturemulti = FindViewById<TextView>(Resource.Id.maturemultitext);//mature multi
+            TextView text_view_hatchmulti = FindViewById<TextView>(Resource.Id.hatchmultitext);//hatch multi
+            TextView text_view_maturemulti = FindViewById<TextView>(Resource.Id.maturemultitext);//mature multi
             ImageView imageViewCarryable = FindViewById<ImageView>(Resource.Id.imageViewCarryable);//carryable bild
             ImageView imageViewEngrams = FindViewById<ImageView>(Resource.Id.imageViewEngrams);//engrams bild
             ImageView imageViewMap = FindViewById<ImageView>(Resource.Id.imageViewMap);//map bild
@@ -56,7 +56,7 @@ namespace ArkCalc
             imageViewMap.SetImageResource(Resource.Drawable.map);
             imageViewConsole.SetImageResource(Resource.Drawable.consolen);
             imageViewPatchnotes.SetImageResource(Resource.Drawable.patchnotes);
-            TextView text_view_Buffer = FindViewById<TextView>(Resource.Id.textViewCarryable);
+            TextView text_view_Carryable = FindViewById<TextView>(Resource.Id.textViewCarryable);
             Button button_Wiki = FindViewById<Button>(Resource.Id.buttonWiki);//wiki
             TextView PluginShop = FindViewById<TextView>(Resource.Id.textViewShop);
             TextView text_view_Gathering = FindViewById<TextView>(Resource.Id.textViewGathering);
@@ -84,7 +84,7 @@ namespace ArkCalc
             text_view_knock.Text = lang.textViewKnock;
             text_view_weapon.Text = lang.textViewWeapon;
             text_view_melee.Text = lang.textViewMelee;
-            currenttorpor.Text = lang.textViewCurrentTorpor;
+            text_view_CurrentTorpor.Text = lang.textViewCurrentTorpor;
             button_nacro_give.Text = lang.buttonGiveNacro;
             text_view_narco_give.Text = lang.textViewNarcoGive;
             text_view_TargetFood.Text = lang.textViewTargetFood;
@@ -97,9 +97,9 @@ namespace ArkCalc
             text_view_FavoriteKibble.Text = lang.textViewFavoriteKibble;
             text_view_producesKibble.Text = lang.textViewproducesKibble;
             textViewAddRemoveFood.Text = lang.textViewAddRemoveFood;
-            hatchmulti.Text = lang.hatchmultitext;
-            maturemulti.Text = lang.maturemultitext;
-            text_view_Buffer.Text = lang.textViewCarryable;
+            text_view_hatchmulti.Text = lang.hatchmultitext;
+            text_view_maturemulti.Text = lang.maturemultitext;
+            text_view_Carryable.Text = lang.textViewCarryable;
             text_view_Gathering.Text = lang.textViewGathering;
             checkBoxdinonametranslate.Text = lang.dinonametranslate;
             textViewAlarm.Text = lang.Alarm;
@@ -122,38 +122,38 @@ namespace ArkCalc
             checkBoxtorporx.Text = lang.torporx;
             textViewTamingBoost.Text = lang.TamingBoost;
             //Menu
-            IMenuItem Kibbleactivitystart = navigationView.Menu.GetItem(0);
-            IMenuItem Messageoftheday = navigationView.Menu.GetItem(1);
-            IMenuItem texteffects = navigationView.Menu.GetItem(2);
+            IMenuItem menuTaming = navigationView.Menu.GetItem(0);
+            IMenuItem menuOverviews = navigationView.Menu.GetItem(1);
+            IMenuItem menuDinoStats = navigationView.Menu.GetItem(2);
             IMenuItem buttontrdpartbreed = navigationView.Menu.GetItem(3);
-            IMenuItem Kibbleactivitystart2 = navigationView.Menu.GetItem(4);
+            IMenuItem menuKibble = navigationView.Menu.GetItem(4);
             IMenuItem menuEngrams = navigationView.Menu.GetItem(5);
             IMenuItem menuMap = navigationView.Menu.GetItem(6);
-            IMenuItem textviewconsols = navigationView.Menu.GetItem(7);
+            IMenuItem menuCommands = navigationView.Menu.GetItem(7);
             IMenuItem menuPatchnotes = navigationView.Menu.GetItem(8);
-            IMenuItem tChangelog = navigationView.Menu.GetItem(9);
-            IMenuItem PluginShop2 = navigationView.Menu.GetItem(10);
+            IMenuItem menuMoreTools = navigationView.Menu.GetItem(9);
+            IMenuItem menuProVersion = navigationView.Menu.GetItem(10);
             IMenuItem buttonRate = navigationView.Menu.GetItem(11);
             IMenuItem buttonPolicy = navigationView.Menu.GetItem(12);
             IMenuItem buttonUpdateConsent = navigationView.Menu.GetItem(13);
-            IMenuItemExtensions.SetTitle(Kibbleactivitystart, lang.Taming);
-            IMenuItemExtensions.SetTitle(Messageoftheday, lang.buttonCarryable);
-            IMenuItemExtensions.SetTitle(texteffects, lang.DinoStatsButton);
+            IMenuItemExtensions.SetTitle(menuTaming, lang.Taming);
+            IMenuItemExtensions.SetTitle(menuOverviews, lang.buttonCarryable);
+            IMenuItemExtensions.SetTitle(menuDinoStats, lang.DinoStatsButton);
             IMenuItemExtensions.SetTitle(buttontrdpartbreed, lang.Breeding + " (3rd party)");
-            IMenuItemExtensions.SetTitle(Kibbleactivitystart2, lang.buttonKibble);
+            IMenuItemExtensions.SetTitle(menuKibble, lang.buttonKibble);
             IMenuItemExtensions.SetTitle(menuEngrams, lang.Engrams);
             IMenuItemExtensions.SetTitle(menuMap, lang.ArkMap);
-            IMenuItemExtensions.SetTitle(textviewconsols, lang.Commands);
+            IMenuItemExtensions.SetTitle(menuCommands, lang.Commands);
             IMenuItemExtensions.SetTitle(menuPatchnotes, lang.PatchNotes);
-            IMenuItemExtensions.SetTitle(tChangelog, lang.MoreTools);
+            IMenuItemExtensions.SetTitle(menuMoreTools, lang.MoreTools);
             // Each span covers the whole string, from 0 to Length(), so the entire title is green.
             // The Pro, Privacy and consent titles are fixed English and are not taken from lang.
-            var text11 = new SpannableString("GO Pro - AdFree");
-            text11.SetSpan(new ForegroundColorSpan(Color.Green), 0, text11.Length(), 0);
-            PluginShop2.SetTitle(text11);
-            var text12 = new SpannableString(lang.buttonRate);
-            text12.SetSpan(new ForegroundColorSpan(Color.Green), 0, text12.Length(), 0);
-            buttonRate.SetTitle(text12);
+            var goProText = new SpannableString("GO Pro - AdFree");
+            goProText.SetSpan(new ForegroundColorSpan(Color.Green), 0, goProText.Length(), 0);
+            menuProVersion.SetTitle(goProText);
+            var rateText = new SpannableString(lang.buttonRate);
+            rateText.SetSpan(new ForegroundColorSpan(Color.Green), 0, rateText.Length(), 0);
+            buttonRate.SetTitle(rateText);
             var privacyText = new SpannableString("Privacy & Terms");
             privacyText.SetSpan(new ForegroundColorSpan(Color.Green), 0, privacyText.Length(), 0);
             buttonPolicy.SetTitle(privacyText);
@@ -191,9 +191,9 @@ namespace ArkCalc
         /// </summary>
         private void spinner_languages_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            // Despite its name, this variable reads the dino-name-translate checkbox. When it is
-            // checked, dino names stay English whatever the interface language is.
-            CheckBox switchSinglePlayer = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);//switch
+            // When the dino-name-translate checkbox is checked, dino names stay English whatever
+            // the interface language is.
+            CheckBox checkBoxdinonametranslate = FindViewById<CheckBox>(Resource.Id.checkBoxdinonametranslate);
             ImageView imageView = FindViewById<ImageView>(Resource.Id.imageViewFlag);
             var spinner = (Spinner)sender;
             // The adapter item text must match one of the case labels below exactly, including
@@ -218,7 +218,7 @@ namespace ArkCalc
                     Foodnamelang = 1;
                     // Both branches give 1 for English, so the checkbox makes no difference in
                     // this case.
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 1; //normal en sprache
                     }
@@ -230,7 +230,7 @@ namespace ArkCalc
                 case "de":
                     imageView.SetImageResource(Resource.Drawable.de);
                     Foodnamelang = 0;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 0; //normal de sprache
                     }
@@ -244,7 +244,7 @@ namespace ArkCalc
                 case "ru":
                     imageView.SetImageResource(Resource.Drawable.ru);
                     Foodnamelang = 6;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 6; //normal ru sprache
                     }
@@ -256,7 +256,7 @@ namespace ArkCalc
                 case "es":
                     imageView.SetImageResource(Resource.Drawable.es);
                     Foodnamelang = 2;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 2; //normal es sprache
                     }
@@ -268,7 +268,7 @@ namespace ArkCalc
                 case "fr":
                     imageView.SetImageResource(Resource.Drawable.fr);
                     Foodnamelang = 3;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 3; //normal fr sprache
                     }
@@ -280,7 +280,7 @@ namespace ArkCalc
                 case "it":
                     imageView.SetImageResource(Resource.Drawable.it);
                     Foodnamelang = 4;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 4; //normal it sprache
                     }
@@ -292,7 +292,7 @@ namespace ArkCalc
                 case "pl":
                     imageView.SetImageResource(Resource.Drawable.pl);
                     Foodnamelang = 5;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 5; //normal pl sprache
                     }
@@ -304,7 +304,7 @@ namespace ArkCalc
                 case "pt-br":
                     imageView.SetImageResource(Resource.Drawable.br);
                     Foodnamelang = 7;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 7; //normal brazil sprache
                     }
@@ -316,7 +316,7 @@ namespace ArkCalc
                 case "tr":
                     imageView.SetImageResource(Resource.Drawable.tr);
                     Foodnamelang = 8;
-                    if (switchSinglePlayer.Checked == false)
+                    if (checkBoxdinonametranslate.Checked == false)
                     {
                         DinoArrayLangPosition = 8; //normal turkish sprache
                     }
@@ -350,36 +350,36 @@ namespace ArkCalc
             // with fewer than 14 items, is swallowed and the remaining titles stay unchanged.
             try
             {
-                IMenuItem Kibbleactivitystart = navigationView.Menu.GetItem(0);
-                IMenuItem Messageoftheday = navigationView.Menu.GetItem(1);
-                IMenuItem texteffects = navigationView.Menu.GetItem(2);
+                IMenuItem menuTaming = navigationView.Menu.GetItem(0);
+                IMenuItem menuOverviews = navigationView.Menu.GetItem(1);
+                IMenuItem menuDinoStats = navigationView.Menu.GetItem(2);
                 IMenuItem buttontrdpartbreed = navigationView.Menu.GetItem(3);
-                IMenuItem Kibbleactivitystart2 = navigationView.Menu.GetItem(4);
-                IMenuItem imageViewEngrams = navigationView.Menu.GetItem(5);
-                IMenuItem imageViewMap = navigationView.Menu.GetItem(6);
-                IMenuItem textviewconsols = navigationView.Menu.GetItem(7);
-                IMenuItem imageViewPatchnotes = navigationView.Menu.GetItem(8);
-                IMenuItem tChangelog = navigationView.Menu.GetItem(9);
-                IMenuItem PluginShop = navigationView.Menu.GetItem(10);
+                IMenuItem menuKibble = navigationView.Menu.GetItem(4);
+                IMenuItem menuEngrams = navigationView.Menu.GetItem(5);
+                IMenuItem menuMap = navigationView.Menu.GetItem(6);
+                IMenuItem menuCommands = navigationView.Menu.GetItem(7);
+                IMenuItem menuPatchnotes = navigationView.Menu.GetItem(8);
+                IMenuItem menuMoreTools = navigationView.Menu.GetItem(9);
+                IMenuItem menuProVersion = navigationView.Menu.GetItem(10);
                 IMenuItem buttonRate = navigationView.Menu.GetItem(11);
                 IMenuItem buttonPolicy = navigationView.Menu.GetItem(12);
                 IMenuItem buttonUpdateConsent = navigationView.Menu.GetItem(13);
-                IMenuItemExtensions.SetTitle(Kibbleactivitystart, lang.Taming);
-                IMenuItemExtensions.SetTitle(Messageoftheday, lang.buttonCarryable);
-                IMenuItemExtensions.SetTitle(texteffects, lang.DinoStatsButton);
+                IMenuItemExtensions.SetTitle(menuTaming, lang.Taming);
+                IMenuItemExtensions.SetTitle(menuOverviews, lang.buttonCarryable);
+                IMenuItemExtensions.SetTitle(menuDinoStats, lang.DinoStatsButton);
                 IMenuItemExtensions.SetTitle(buttontrdpartbreed, lang.Breeding + " (3rd party)");
-                IMenuItemExtensions.SetTitle(Kibbleactivitystart2, lang.buttonKibble);
-                IMenuItemExtensions.SetTitle(imageViewEngrams, lang.Engrams);
-                IMenuItemExtensions.SetTitle(imageViewMap, lang.ArkMap);
-                IMenuItemExtensions.SetTitle(textviewconsols, lang.Commands);
-                IMenuItemExtensions.SetTitle(imageViewPatchnotes, lang.PatchNotes);
-                IMenuItemExtensions.SetTitle(tChangelog, lang.MoreTools);
-                var text = new SpannableString("GO Pro - AdFree");
-                text.SetSpan(new ForegroundColorSpan(Color.Green), 0, text.Length(), 0);
-                PluginShop.SetTitle(text);
-                var text2 = new SpannableString(lang.buttonRate);
-                text2.SetSpan(new ForegroundColorSpan(Color.Green), 0, text2.Length(), 0);
-                buttonRate.SetTitle(text2);
+                IMenuItemExtensions.SetTitle(menuKibble, lang.buttonKibble);
+                IMenuItemExtensions.SetTitle(menuEngrams, lang.Engrams);
+                IMenuItemExtensions.SetTitle(menuMap, lang.ArkMap);
+                IMenuItemExtensions.SetTitle(menuCommands, lang.Commands);
+                IMenuItemExtensions.SetTitle(menuPatchnotes, lang.PatchNotes);
+                IMenuItemExtensions.SetTitle(menuMoreTools, lang.MoreTools);
+                var goProText = new SpannableString("GO Pro - AdFree");
+                goProText.SetSpan(new ForegroundColorSpan(Color.Green), 0, goProText.Length(), 0);
+                menuProVersion.SetTitle(goProText);
+                var rateText = new SpannableString(lang.buttonRate);
+                rateText.SetSpan(new ForegroundColorSpan(Color.Green), 0, rateText.Length(), 0);
+                buttonRate.SetTitle(rateText);
                 var privacyText = new SpannableString("Privacy & Terms");
                 privacyText.SetSpan(new ForegroundColorSpan(Color.Green), 0, privacyText.Length(), 0);
                 buttonPolicy.SetTitle(privacyText);

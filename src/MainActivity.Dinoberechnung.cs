@@ -1224,9 +1224,9 @@ namespace ArkCalc
             TextView textViewNarcotic = FindViewById<TextView>(Resource.Id.textViewTimeTillDeathMinutesNarcotic);
             TableLayout tableNarcotic1 = FindViewById<TableLayout>(Resource.Id.tableNarcotic1);
             TableLayout tableNarcotic2 = FindViewById<TableLayout>(Resource.Id.tableNarcotic2);
-            CheckBox checkBoxNarcotic1 = FindViewById<CheckBox>(Resource.Id.checkBoxNarcotic);
-            CheckBox checkBoxNarcotic2 = FindViewById<CheckBox>(Resource.Id.checkBoxBioToxin);
-            CheckBox checkBoxNarcotic3 = FindViewById<CheckBox>(Resource.Id.checkBoxAscerbic);
+            CheckBox checkBoxNarcotic = FindViewById<CheckBox>(Resource.Id.checkBoxNarcotic);
+            CheckBox checkBoxBioToxin = FindViewById<CheckBox>(Resource.Id.checkBoxBioToxin);
+            CheckBox checkBoxAscerbic = FindViewById<CheckBox>(Resource.Id.checkBoxAscerbic);
             TableLayout tableNarcotic3 = FindViewById<TableLayout>(Resource.Id.tableNarcotic3);
 
             ViewStates narcoState = hideNarco ? ViewStates.Gone : ViewStates.Visible;
@@ -1234,9 +1234,9 @@ namespace ArkCalc
             tableNarcotic1.Visibility = narcoState;
             progressTorpor.Visibility = narcoState;
             tableNarcotic2.Visibility = narcoState;
-            checkBoxNarcotic1.Visibility = narcoState;
-            checkBoxNarcotic2.Visibility = narcoState;
-            checkBoxNarcotic3.Visibility = narcoState;
+            checkBoxNarcotic.Visibility = narcoState;
+            checkBoxBioToxin.Visibility = narcoState;
+            checkBoxAscerbic.Visibility = narcoState;
             tableNarcotic3.Visibility = narcoState;
 
             TextView textViewSum = FindViewById<TextView>(Resource.Id.textViewSum);

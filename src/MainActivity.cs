@@ -632,35 +632,35 @@ namespace ArkCalc
         void spinner_ItemSelected(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
         {
 
-            Android.Widget.TextView textView = FindViewById<Android.Widget.TextView>(Resource.Id.txtgrowth);
+            Android.Widget.TextView txtgrowth = FindViewById<Android.Widget.TextView>(Resource.Id.txtgrowth);
             Android.Widget.TextView textViewEntf = FindViewById<Android.Widget.TextView>(Resource.Id.txtopt14);
-            Android.Widget.TextView textView1 = FindViewById<Android.Widget.TextView>(Resource.Id.txtInterval);
-            Android.Widget.TextView textView2 = FindViewById<Android.Widget.TextView>(Resource.Id.txtAmount);
+            Android.Widget.TextView txtInterval = FindViewById<Android.Widget.TextView>(Resource.Id.txtInterval);
+            Android.Widget.TextView txtAmount = FindViewById<Android.Widget.TextView>(Resource.Id.txtAmount);
             Android.Widget.TextView textViewFoodWaste = FindViewById<Android.Widget.TextView>(Resource.Id.txtFoodWaste);
             Android.Widget.TextView GrowthTextView = FindViewById<Android.Widget.TextView>(Resource.Id.GrowthTextView);
-            Android.Widget.TextView textView3 = FindViewById<Android.Widget.TextView>(Resource.Id.txtMatureT);
-            Android.Widget.TextView textView4 = FindViewById<Android.Widget.TextView>(Resource.Id.txtJuveT);
-            Android.Widget.TextView textView6 = FindViewById<Android.Widget.TextView>(Resource.Id.txtAdulT);
-            Android.Widget.TextView textView5 = FindViewById<Android.Widget.TextView>(Resource.Id.txtE_Hatch);
-            Android.Widget.TextView textView8 = FindViewById<Android.Widget.TextView>(Resource.Id.txtBabyT);
-            Android.Widget.TextView textView9 = FindViewById<Android.Widget.TextView>(Resource.Id.textViewStarvedInValue);
-            Android.Widget.TextView textView7 = FindViewById<Android.Widget.TextView>(Resource.Id.xptextview);
+            Android.Widget.TextView txtMatureT = FindViewById<Android.Widget.TextView>(Resource.Id.txtMatureT);
+            Android.Widget.TextView txtJuveT = FindViewById<Android.Widget.TextView>(Resource.Id.txtJuveT);
+            Android.Widget.TextView txtAdulT = FindViewById<Android.Widget.TextView>(Resource.Id.txtAdulT);
+            Android.Widget.TextView txtE_Hatch = FindViewById<Android.Widget.TextView>(Resource.Id.txtE_Hatch);
+            Android.Widget.TextView txtBabyT = FindViewById<Android.Widget.TextView>(Resource.Id.txtBabyT);
+            Android.Widget.TextView textViewStarvedInValue = FindViewById<Android.Widget.TextView>(Resource.Id.textViewStarvedInValue);
+            Android.Widget.TextView xptextview = FindViewById<Android.Widget.TextView>(Resource.Id.xptextview);
             CheckBox CustomCheckbox = FindViewById<CheckBox>(Resource.Id.CustomCheckBox);
 
             // All result fields are cleared first. Any calculation that fails later then leaves
             // zeros instead of the previous creature's numbers.
-            textView.Text = "0";
-            textView1.Text = "0";
-            textView2.Text = "0";
+            txtgrowth.Text = "0";
+            txtInterval.Text = "0";
+            txtAmount.Text = "0";
             textViewEntf.Text = "0";
             textViewFoodWaste.Text = "00:00:00";
             GrowthTextView.Text = "00:00:00";
-            textView3.Text = "00:00:00";
-            textView4.Text = "00:00:00";
-            textView5.Text = "00:00:00";
-            textView6.Text = "00:00:00";
-            textView8.Text = "00:00:00";
-            textView9.Text = "00:00:00";
+            txtMatureT.Text = "00:00:00";
+            txtJuveT.Text = "00:00:00";
+            txtE_Hatch.Text = "00:00:00";
+            txtAdulT.Text = "00:00:00";
+            txtBabyT.Text = "00:00:00";
+            textViewStarvedInValue.Text = "00:00:00";
             // Custom food values apply to one creature only, so custom mode is switched off on
             // every new selection.
             CustomCheckbox.Checked = false;
@@ -739,12 +739,12 @@ namespace ArkCalc
                 // EvoTamingMulti. For example, with XP_json 10, EvoTamingMulti 100 and level 11 it
                 // is 10 * 100 / 100 * 10 * 10 + 10 * 100 = 1000 + 1000 = 2000. At level 1 the
                 // first term is zero, so only XP_json * EvoTamingMulti remains.
-                textView7.Text = string.Format(this.lang.XPtext + "{0}", XP_json * EvoTamingMulti / 100 * 10 * (lvlsave - 1) + XP_json * EvoTamingMulti);
+                xptextview.Text = string.Format(this.lang.XPtext + "{0}", XP_json * EvoTamingMulti / 100 * 10 * (lvlsave - 1) + XP_json * EvoTamingMulti);
             }
             catch (Exception)
             {
                 // A format failure shows a marker text instead of a stale XP value.
-                textView7.Text = "Format Error";
+                xptextview.Text = "Format Error";
                 //ignored
             }
             // Food names and pictures are refreshed after the calculations, because both depend on
