@@ -33,7 +33,7 @@ namespace ArkCalc
             RatingBar ratingBar = (RatingBar)FindViewById(Resource.Id.ratingBarAutoGatherCelling);
             RatingBar ratingBar2 = (RatingBar)FindViewById(Resource.Id.ratingBarAutoGatherFloor);
             RatingBar ratingBar3 = (RatingBar)FindViewById(Resource.Id.ratingBarAutoGatherWall);
-            TextView ServerName = (TextView)FindViewById(Resource.Id.txtratingBarAutoGather);
+            TextView autoGatherText = (TextView)FindViewById(Resource.Id.txtratingBarAutoGather);
 
             // Everything starts hidden so the views from the previous creature never stay on
             // screen. Only entries with a non-empty image name are shown again below.
@@ -43,14 +43,7 @@ namespace ArkCalc
             ratingBar2.Visibility = ViewStates.Gone;
             imageView3.Visibility = ViewStates.Gone;
             ratingBar3.Visibility = ViewStates.Gone;
-            ServerName.Visibility = ViewStates.Gone;
-            imageView.Visibility = ViewStates.Gone;
-            ratingBar.Visibility = ViewStates.Gone;
-            imageView2.Visibility = ViewStates.Gone;
-            ratingBar2.Visibility = ViewStates.Gone;
-            imageView3.Visibility = ViewStates.Gone;
-            ratingBar3.Visibility = ViewStates.Gone;
-            ServerName.Visibility = ViewStates.Gone;
+            autoGatherText.Visibility = ViewStates.Gone;
 
             try
             {
@@ -58,11 +51,11 @@ namespace ArkCalc
                 // jsondinodata. A shorter dinoname makes Remove throw, and the catch below then
                 // leaves every view hidden.
                 string ActiveDinoName = dinoname.Remove(0, 17);
-                JObject jdinostatsdata = (JObject)jsondinodata[ActiveDinoName];
-                var BarImage1 = "https://content.example/apps/custompics/assets/" + (string)jdinostatsdata["imageratingBar1"];
+                JObject jdinodata = (JObject)jsondinodata[ActiveDinoName];
+                var BarImage1 = "https://content.example/apps/custompics/assets/" + (string)jdinodata["imageratingBar1"];
 
-                var BarImage2 = "https://content.example/apps/custompics/assets/" + (string)jdinostatsdata["imageratingBar2"];
-                var BarImage3 = "https://content.example/apps/custompics/assets/" + (string)jdinostatsdata["imageratingBar3"];
+                var BarImage2 = "https://content.example/apps/custompics/assets/" + (string)jdinodata["imageratingBar2"];
+                var BarImage3 = "https://content.example/apps/custompics/assets/" + (string)jdinodata["imageratingBar3"];
 
                 RequestOptions requestOptions = new RequestOptions();
                 requestOptions.DontAnimate_T();
@@ -71,33 +64,33 @@ namespace ArkCalc
                 Glide.With(this).Load(BarImage1).Apply(requestOptions).Into(imageView);
                 Glide.With(this).Load(BarImage2).Apply(requestOptions).Into(imageView2);
                 Glide.With(this).Load(BarImage3).Apply(requestOptions).Into(imageView3);
-                if ((string)jdinostatsdata["imageratingBar1"] != "")
+                if ((string)jdinodata["imageratingBar1"] != "")
                 {
                     imageView.Visibility = ViewStates.Visible;
                     ratingBar.Visibility = ViewStates.Visible;
                     // The cast to int throws if ratingBar1 is missing or not numeric. The catch
                     // then skips every step below, including the other bars and the text.
-                    ratingBar.Rating = (int)jdinostatsdata["ratingBar1"];
+                    ratingBar.Rating = (int)jdinodata["ratingBar1"];
                 }
-                if ((string)jdinostatsdata["imageratingBar2"] != "")
+                if ((string)jdinodata["imageratingBar2"] != "")
                 {
                     imageView2.Visibility = ViewStates.Visible;
                     ratingBar2.Visibility = ViewStates.Visible;
-                    ratingBar2.Rating = (int)jdinostatsdata["ratingBar2"];
+                    ratingBar2.Rating = (int)jdinodata["ratingBar2"];
                 }
-                if ((string)jdinostatsdata["imageratingBar3"] != "")
+                if ((string)jdinodata["imageratingBar3"] != "")
                 {
                     imageView3.Visibility = ViewStates.Visible;
                     ratingBar3.Visibility = ViewStates.Visible;
-                    ratingBar3.Rating = (int)jdinostatsdata["ratingBar3"];
+                    ratingBar3.Rating = (int)jdinodata["ratingBar3"];
                 }
-                Newtonsoft.Json.Linq.JArray jarray = (Newtonsoft.Json.Linq.JArray)jdinostatsdata["ratingBarAutoGather"];
+                Newtonsoft.Json.Linq.JArray jarray = (Newtonsoft.Json.Linq.JArray)jdinodata["ratingBarAutoGather"];
                 // Foodnamelang is used as an index into the per-language array. An index past its
                 // end throws, and the text stays hidden.
-                ServerName.Text = jarray[Foodnamelang].ToString();
-                if (ServerName.Text != "")
+                autoGatherText.Text = jarray[Foodnamelang].ToString();
+                if (autoGatherText.Text != "")
                 {
-                    ServerName.Visibility = ViewStates.Visible;
+                    autoGatherText.Visibility = ViewStates.Visible;
                 }
             }
             catch (Exception)
@@ -815,9 +808,9 @@ namespace ArkCalc
             catch (Exception)
             {
             }
-            string badwolf = "";
-            string badwolf2 = "";
-            string mot2 = "";
+            string messageText = "";
+            string infoText = "";
+            string messageUrl = "";
 
             try
             {
@@ -826,64 +819,64 @@ namespace ArkCalc
                 switch (messageofthedaylang)
                 {
                     case "en":
-                        mot2 = "https://content.example/apps/update/new/message_en.html";
+                        messageUrl = "https://content.example/apps/update/new/message_en.html";
                         break;
                     case "de":
-                        mot2 = "https://content.example/apps/update/new/message_de.html";
+                        messageUrl = "https://content.example/apps/update/new/message_de.html";
                         break;
                     case "ru":
-                        mot2 = "https://content.example/apps/update/new/message_ru.html";
+                        messageUrl = "https://content.example/apps/update/new/message_ru.html";
                         break;
                     case "es":
-                        mot2 = "https://content.example/apps/update/new/message_es.html";
+                        messageUrl = "https://content.example/apps/update/new/message_es.html";
                         break;
                     case "fr":
-                        mot2 = "https://content.example/apps/update/new/message_fr.html";
+                        messageUrl = "https://content.example/apps/update/new/message_fr.html";
                         break;
                     case "it":
-                        mot2 = "https://content.example/apps/update/new/message_it.html";
+                        messageUrl = "https://content.example/apps/update/new/message_it.html";
                         break;
                     case "pl":
-                        mot2 = "https://content.example/apps/update/new/message_pl.html";
+                        messageUrl = "https://content.example/apps/update/new/message_pl.html";
                         break;
                     case "pt-br":
-                        mot2 = "https://content.example/apps/update/new/message_ptbr.html";
+                        messageUrl = "https://content.example/apps/update/new/message_ptbr.html";
                         break;
                     case "tr":
-                        mot2 = "https://content.example/apps/update/new/message_tr.html";
+                        messageUrl = "https://content.example/apps/update/new/message_tr.html";
                         break;
                     default:
                         break;
                 }
 
-                // If messageofthedaylang matches no case, mot2 stays empty and the download
+                // If messageofthedaylang matches no case, messageUrl stays empty and the download
                 // throws. The catch then leaves the fixed texts set above in place.
-                String mot = await client.DownloadStringTaskAsync(mot2);
+                String mot = await client.DownloadStringTaskAsync(messageUrl);
 
                 // The downloaded text is split on "++": part 0 fills textView10 and part 1 fills
                 // txtInfoUpdate. Without a "++" there is no part 1, so reading it throws into the
                 // empty catch after the first line is already shown. For example, "Hello++Info
                 // ***" shows "Hello", shows "Info ***" and sets NewDinostats.
-                string[] brutus = mot.Split("++", StringSplitOptions.None);
-                badwolf = brutus[0];
+                string[] messageParts = mot.Split("++", StringSplitOptions.None);
+                messageText = messageParts[0];
 
                 var txtupdate = FindViewById<TextView>(Resource.Id.textView10);
-                txtupdate.Text = badwolf;
+                txtupdate.Text = messageText;
                 txtupdate.Selected = true;
                 // The whole message is tested before the split parts are used, so an exact match
                 // on this phrase or any "0000" in the first part calls ForceUpdate before the
                 // second part is read or shown.
-                if (badwolf == "new important App release!" || badwolf.Contains("0000"))
+                if (messageText == "new important App release!" || messageText.Contains("0000"))
                 {
                     ForceUpdate();
                 }
 
-                badwolf2 = brutus[1];
+                infoText = messageParts[1];
 
                 var txtupdate2 = FindViewById<TextView>(Resource.Id.txtInfoUpdate);
-                txtupdate2.Text = badwolf2;
+                txtupdate2.Text = infoText;
                 txtupdate2.Selected = true;
-                if (badwolf2.Contains("***"))
+                if (infoText.Contains("***"))
                 {
                     NewDinostats = true;
                 }

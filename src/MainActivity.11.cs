@@ -628,7 +628,7 @@ namespace ArkCalc
                 CheckBox mobilecheckbox = FindViewById<CheckBox>(Resource.Id.checkBoxMobile);
                 CheckBox console_checkbox = FindViewById<CheckBox>(Resource.Id.checkBoxSwitch);
                 EditText tamingskillfield = FindViewById<EditText>(Resource.Id.tamingenter);
-                TextView textView11 = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
+                TextView textViewTamingSkill = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
                 // The handler is attached before the adapter and selection are set, so the initial
                 // selection raises ItemSelected; firststartskills suppresses its recalculation.
                 spinnertamingskill.ItemSelected += spinner_TamingSkill_ItemSelected;
@@ -644,7 +644,7 @@ namespace ArkCalc
                 if (Mobile == "no")
                 {
                     mobilecheckbox.Checked = false;
-                    textView11.Visibility = ViewStates.Gone;
+                    textViewTamingSkill.Visibility = ViewStates.Gone;
                     spinnertamingskill.Visibility = ViewStates.Gone;
                 }
                 else if (Mobile == "yes")
@@ -653,7 +653,7 @@ namespace ArkCalc
                     // Invariant culture keeps a dot as decimal separator so the value parses back
                     // the same on any device locale.
                     tamingskillfield.Text = MobileTamingMulti.ToString(CultureInfo.InvariantCulture);
-                    textView11.Visibility = ViewStates.Visible;
+                    textViewTamingSkill.Visibility = ViewStates.Visible;
                     spinnertamingskill.Visibility = ViewStates.Visible;
                 }
                 if (SwitchConsole == "no")
@@ -734,28 +734,28 @@ namespace ArkCalc
         {
             try
             {
-                var spinner_single_waspreparingmulti = FindViewById<Spinner>(Resource.Id.spinner_single);
+                var spinnerSingle = FindViewById<Spinner>(Resource.Id.spinner_single);
                 CheckBox mobile = FindViewById<CheckBox>(Resource.Id.checkBoxMobile);
-                TextView textView11 = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
+                TextView textViewTamingSkill = FindViewById<TextView>(Resource.Id.textViewTamingSkill);
                 Spinner spinnertamingskill = FindViewById<global::Android.Widget.Spinner>(Resource.Id.tamingskillspinner);
-                spinner_single_waspreparingmulti.ItemSelected += Spinner_Singleplayer_ItemSelected;
-                var singlewaspreparingadapter = new ArrayAdapter(this, global::Android.Resource.Layout.SimpleSpinnerItem, singleplayermultiVaules);
-                singlewaspreparingadapter.SetDropDownViewResource(global::Android.Resource.Layout.SimpleSpinnerDropDownItem);
-                spinner_single_waspreparingmulti.Adapter = singlewaspreparingadapter;
+                spinnerSingle.ItemSelected += Spinner_Singleplayer_ItemSelected;
+                var singleAdapter = new ArrayAdapter(this, global::Android.Resource.Layout.SimpleSpinnerItem, singleplayermultiVaules);
+                singleAdapter.SetDropDownViewResource(global::Android.Resource.Layout.SimpleSpinnerDropDownItem);
+                spinnerSingle.Adapter = singleAdapter;
                 // Restores the saved preset position; it must lie inside the label list or
                 // SetSelection fails and the catch sets the damage multiplier to 1.
-                spinner_single_waspreparingmulti.SetSelection(singleplayerspinnerposi);
+                spinnerSingle.SetSelection(singleplayerspinnerposi);
                 if (Single == "no")
                 {
-                    spinner_single_waspreparingmulti.Visibility = ViewStates.Gone;
+                    spinnerSingle.Visibility = ViewStates.Gone;
                     // With single-player off, damage is computed unscaled.
                     singleplayerdmgmulti = 1;
                 }
                 else if (Single == "yes")
                 {
-                    spinner_single_waspreparingmulti.Visibility = ViewStates.Visible;
+                    spinnerSingle.Visibility = ViewStates.Visible;
                     mobile.Checked = false;
-                    textView11.Visibility = ViewStates.Gone;
+                    textViewTamingSkill.Visibility = ViewStates.Gone;
                     spinnertamingskill.Visibility = ViewStates.Gone;
                 }
             }

@@ -102,8 +102,8 @@ namespace ArkCalc
                 // The version file is fetched first; any failure here (no network, bad JSON, short
                 // array) marks failversion and re-subscribes to connectivity changes so the
                 // download is retried once the device comes back online.
-                var jSonString0 = JObject.Parse(Task.Run(() => GetURI(new("https://calc-data.example/dinoarrayversion.json"))).Result);
-                var Dinoarrayversion = (JArray)jSonString0["version"];
+                var versionJson = JObject.Parse(Task.Run(() => GetURI(new("https://calc-data.example/dinoarrayversion.json"))).Result);
+                var Dinoarrayversion = (JArray)versionJson["version"];
                 DinoArrayVersionData = Dinoarrayversion[0].ToString();
                 Xamarin.Essentials.MainThread.BeginInvokeOnMainThread(() =>
                 {
@@ -299,13 +299,13 @@ namespace ArkCalc
             }
             try
             {
-                var json01 = (JArray)jsonDinoArray["dinoliste"];
+                var dinoliste = (JArray)jsonDinoArray["dinoliste"];
                 // The same document is kept a second time for kibble translation.
                 jsonkibblestrans = jsonDinoArray;
-                dinospinner = new string[json01.Count];
-                dinolisteidori = new string[json01.Count];
-                kibblefortrans = new string[json01.Count];
-                for (int i = 0; i < json01.Count; i++)
+                dinospinner = new string[dinoliste.Count];
+                dinolisteidori = new string[dinoliste.Count];
+                kibblefortrans = new string[dinoliste.Count];
+                for (int i = 0; i < dinoliste.Count; i++)
                 {
                     // dinoliste gives the ids in order; dinoliste2 maps each id to an array of
                     // names where DinoArrayLangPosition picks the display language and index 1 is
@@ -362,11 +362,11 @@ namespace ArkCalc
                     catch (Exception e) {  }
                 }
                 jsonDinoArray = JObject.Parse(DinoArray);
-                JArray json01 = (JArray)jsonDinoArray["dinoliste"];
-                dinospinner = new string[json01.Count];
-                dinolisteidori = new string[json01.Count];
-                kibblefortrans = new string[json01.Count];
-                for (int i = 0; i < json01.Count; i++)
+                JArray dinoliste = (JArray)jsonDinoArray["dinoliste"];
+                dinospinner = new string[dinoliste.Count];
+                dinolisteidori = new string[dinoliste.Count];
+                kibblefortrans = new string[dinoliste.Count];
+                for (int i = 0; i < dinoliste.Count; i++)
                 {
                     dinospinner[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][DinoArrayLangPosition];
                     kibblefortrans[counter] = (string)jsonDinoArray["dinoliste2"][(string)jsonDinoArray["dinoliste"][i]][1];
@@ -390,7 +390,7 @@ namespace ArkCalc
                 dinolisteid = dinolisteidori;
                 ArrayList listA = new ArrayList();
                 String[] helperarray = new string[dinospinner.Length];
-                foreach (String anzahl in dinospinner) { listA.Add(anzahl.ToString()); }
+                foreach (String name in dinospinner) { listA.Add(name.ToString()); }
                 // ArrayList.Sort uses the current culture comparer, so the order follows the
                 // device language.
                 listA.Sort();
@@ -507,11 +507,11 @@ namespace ArkCalc
                 ineffectbyaff_json = ineffectbyaff_json + (double)jsonr["ineffectbyaff"];
                 projectiledamage_json = projectiledamage_json + (double)jsonr["projectiledamage"];
 
-                var kibblenameJsonr18_1 = (JArray)jsonr["kibblename"];
-                Kibblename_json = Kibblename_json + kibblenameJsonr18_1[Foodnamelang].ToString();
+                var kibblenames = (JArray)jsonr["kibblename"];
+                Kibblename_json = Kibblename_json + kibblenames[Foodnamelang].ToString();
             
-                var kibblenamemobileJsonr180_1 = (JArray)jsonr["kibblename_mobile"];
-                Kibblename_json_mobile = Kibblename_json_mobile + kibblenamemobileJsonr180_1[Foodnamelang].ToString();
+                var kibblenamesMobile = (JArray)jsonr["kibblename_mobile"];
+                Kibblename_json_mobile = Kibblename_json_mobile + kibblenamesMobile[Foodnamelang].ToString();
                 Art_json = (string)jsonr["art"];
 
             }
