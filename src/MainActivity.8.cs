@@ -616,8 +616,8 @@ namespace ArkCalc
                 // Focus moves to the layout first so the search field gives up input focus before
                 // the soft keyboard is hidden through the layout's window token.
                 mainlayv3.RequestFocus();
-                InputMethodManager imm2 = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                imm2.HideSoftInputFromWindow(mainlayv3.WindowToken, 0);
+                InputMethodManager inputMethodManager = (InputMethodManager)GetSystemService(Context.InputMethodService);
+                inputMethodManager.HideSoftInputFromWindow(mainlayv3.WindowToken, 0);
             }
             catch (System.Exception)
             {

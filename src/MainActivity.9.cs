@@ -70,7 +70,7 @@ namespace ArkCalc
             ImageView pointsIcon = FindViewById<ImageView>(Resource.Id.pointsIcon);
 
             double pointsneededgesagtInt = 0;
-            double LvL = 0;
+            double unspentPercent = 0;
             double Healthneed = 0;
             double ProcentsHealthNeed = 0;
             double StaminaNeed = 0;
@@ -98,7 +98,7 @@ namespace ArkCalc
                     if (Convert.ToInt32(lookerlevelStats.Text) - 1 == 0)
                     {
                         pointsneededgesagtInt = 0;
-                        LvL = 0;
+                        unspentPercent = 0;
                         oikayTemp = true;
                     }
                     else
@@ -106,7 +106,7 @@ namespace ArkCalc
                         pointsneededgesagtInt = Convert.ToInt32(lookerlevelStats.Text) - 1;
                         // For any level of 2 or more this comes out as 100, so before any stat is
                         // read, all points count as unspent.
-                        LvL = pointsneededgesagtInt / pointsneededgesagtInt * 100;
+                        unspentPercent = pointsneededgesagtInt / pointsneededgesagtInt * 100;
                         oikayTemp = false;
                     }
                 }
@@ -156,7 +156,7 @@ namespace ArkCalc
                     lookerweightStats.Text = WeightBase.ToString();
                     lookermeleeStats.Text = MeleeBase.ToString();
 
-                    pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + LvL.ToString() + "%)";
+                    pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + unspentPercent.ToString() + "%)";
                     pointsneededhealth.Text = "0 pts (0%)";
                     pointsneededstamina.Text = "0 pts (0%)";
                     pointsneededoxygen.Text = "0 pts (0%)";
@@ -276,15 +276,15 @@ namespace ArkCalc
                     pointsneededgesagtInt = pointsneededgesagtInt - Healthneed - StaminaNeed - OxygenNeed - FoodNeed - WeightNeed - MeleeNeed;
 
                     // Remainder as a share of (level - 1). Example: 2 left of 20 is 10%.
-                    LvL = Math.Round(pointsneededgesagtInt / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
-                    pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + LvL.ToString() + "%)";
+                    unspentPercent = Math.Round(pointsneededgesagtInt / (Convert.ToInt32(lookerlevelStats.Text) - 1) * 100, 0);
+                    pointsneededgesagt.Text = pointsneededgesagtInt.ToString() + " pts (" + unspentPercent.ToString() + "%)";
                     // Colours run the other way here. A small unspent share is Green, 9 to 19 is
                     // Orange, and 20 or more is OrangeRed.
-                    if (LvL <= 8)
+                    if (unspentPercent <= 8)
                         pointsIcon.SetColorFilter(Color.Green);
-                    else if (LvL >= 9 && LvL <= 19)
+                    else if (unspentPercent >= 9 && unspentPercent <= 19)
                         pointsIcon.SetColorFilter(Color.Orange);
-                    else if (LvL >= 20)
+                    else if (unspentPercent >= 20)
                         pointsIcon.SetColorFilter(Color.OrangeRed);
                 }
             }
@@ -520,7 +520,7 @@ namespace ArkCalc
             TextView showResultAfterAllTrainLevel = FindViewById<TextView>(Resource.Id.showResultAfterAllTrainLevel);
             TextView showResultNeededWholeTrain = FindViewById<TextView>(Resource.Id.showResultNeededWholeTrain);
             TextView showResultTamedDinoLevel = FindViewById<TextView>(Resource.Id.showResultTamedDinoLevel);
-            int currentXP = 0;
+            int traineeLevelsDone = 0;
             try
             {
                 // Both inputs must be non-empty and non-zero. An XP value that matches no entry
@@ -531,11 +531,11 @@ namespace ArkCalc
                     {
                         if (Convert.ToInt32(editTextNeededXP.Text) == itemToFind)
                         {
-                            currentXP = Array.IndexOf(trainee_array, itemToFind);
-                            showResultCurrentTrainLevel.Text = "Trainee LvL done: " + currentXP.ToString();
-                            showResultNeededWholeTrain.Text = "Trainee LvL left: " + (BonusLevel - currentXP).ToString();
-                            showResultTamedDinoLevel.Text = "Tamed Start LvL was: " + (Convert.ToInt32(editTextCurrentLevel.Text) - currentXP).ToString();
-                            showResultAfterAllTrainLevel.Text = "LvL after full training is: " + (Convert.ToInt32(editTextCurrentLevel.Text) - currentXP + BonusLevel).ToString();
+                            traineeLevelsDone = Array.IndexOf(trainee_array, itemToFind);
+                            showResultCurrentTrainLevel.Text = "Trainee LvL done: " + traineeLevelsDone.ToString();
+                            showResultNeededWholeTrain.Text = "Trainee LvL left: " + (BonusLevel - traineeLevelsDone).ToString();
+                            showResultTamedDinoLevel.Text = "Tamed Start LvL was: " + (Convert.ToInt32(editTextCurrentLevel.Text) - traineeLevelsDone).ToString();
+                            showResultAfterAllTrainLevel.Text = "LvL after full training is: " + (Convert.ToInt32(editTextCurrentLevel.Text) - traineeLevelsDone + BonusLevel).ToString();
 
                         }
                     }
@@ -587,9 +587,9 @@ namespace ArkCalc
                 // The handler is attached before the adapter and selection are set, so the initial
                 // selection also loads a page.
                 spinner_Recipes.ItemSelected += new System.EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(spinner_Recipes_ItemSelected);
-                var adapter5 = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, overviewRecipes);
-                adapter5.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
-                spinner_Recipes.Adapter = adapter5;
+                var adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, overviewRecipes);
+                adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
+                spinner_Recipes.Adapter = adapter;
                 spinner_Recipes.SetSelection(MapsPosition);
                 return;
             }
