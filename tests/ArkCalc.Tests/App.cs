@@ -14,6 +14,10 @@ namespace ArkCalc.Tests
         public readonly string Home;
         public readonly Host Host;
 
+        // Each app refreshes its data on a pool thread that blocks while it retries (up to a minute without the
+        // content server), and these pile up over the tests: threads are made at once, not a few a second.
+        static App() => ThreadPool.SetMinThreads(200, 200);
+
         public App(string home = null)
         {
             Home = home ?? Directory.CreateTempSubdirectory("acalc").FullName;
